@@ -1,0 +1,888 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.IO;
+using ShortFileNameFix;
+
+namespace xICEUI
+{
+	public partial class frmMain : System.Windows.Forms.Form
+	{
+	
+        #region Controls
+
+        /// <summary>
+        /// The filter shows only ".xfl" files, but a typed name can still have another extension.
+        /// That case is handled below.
+        /// </summary>
+        private void cmdBrowseUnlockFolderSource_Click(object sender, System.EventArgs e)
+        {
+            // Set filter for file extnsion and default file extension 
+            ofdlgOpen.Filter = "Encrypted Folders (*.xfl)|*.xfl";
+
+            // Display OpenFileDialog by calling ShowDialog method 
+            ofdlgOpen.ShowDialog();
+
+            // Get the name of the file to save what user has typed
+            if (ofdlgOpen.FileName.Length > 0)
+            {
+                txtUnlockFolderSource.Text = ofdlgOpen.FileName;
+
+                // Only an ".xfl" name gets a proposed destination, with the extension removed. Any
+                // other name leaves the destination empty and puts focus there for manual entry.
+                if (ofdlgOpen.FileName.Substring(ofdlgOpen.FileName.Length-4,4).ToLower() == ".xfl")
+                {
+                    txtUnlockFolderDestination.Text = ofdlgOpen.FileName.Substring(0,ofdlgOpen.FileName.Length-4);
+                    txtUnlockFolderPassword.Focus();
+                }
+                else
+                {
+                    txtUnlockFolderDestination.Focus();
+                }
+            }
+        }
+
+        private void cmdBrowseUnlockFolderDestination_Click(object sender, System.EventArgs e)
+        {
+            // Display folder browser by calling ShowDialog method 
+            fbdlgOpen.ShowDialog();
+
+            // Get the name of the file to save what user has typed
+            if (fbdlgOpen.SelectedPath.Length > 0)
+            {
+                // An empty selected path leaves the destination unchanged.
+                txtUnlockFolderDestination.Text = fbdlgOpen.SelectedPath;
+                txtUnlockFolderPassword.Focus();
+            }
+        }
+		private void txtUnlockFolderPassword_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+		{
+			// Enter in the password box runs the unlock button's handler, with the button passed
+			// as sender.
+			if (e.KeyChar.ToString() == "\r")
+			{
+				cmdUnlockFolder_Click(cmdUnlockFolder, new System.EventArgs());
+			}
+		}
+
+		private void txtUnlockFolderPassword_TextChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		/// <summary>
+		/// Checks run in order: password, source, then destination. Each failure restores the
+		/// cursor before showing its message and resets the status bar before returning, so the
+		/// wait cursor never stays on.
+		/// </summary>
+		private void cmdUnlockFolder_Click(object sender, System.EventArgs e)
+		{
+			try
+			{
+				Cursor = Cursors.WaitCursor;
+
+				// Check for password
+				if (txtUnlockFolderPassword.Text.ToString() == "")
+				{
+					// Restore cursor
+					Cursor = Cursors.Default;		
+
+					MessageBox.Show(this,"You must specify a password.","Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+					sbMain.Text = "Status";
+					return;
+				}
+
+				// Check to make sure the source file is valid
+				if (txtUnlockFolderSource.Text.ToString() == "")
+				{
+					// Restore cursor
+					Cursor = Cursors.Default;		
+
+					MessageBox.Show(this,"You must specify a source file.","Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+					sbMain.Text = "Status";
+					return;
+				}
+
+				// Check to make sure the packed destination folder is valid
+				if (txtUnlockFolderDestination.Text.ToString() == "")
+				{
+					// Restore cursor
+					Cursor = Cursors.Default;		
+
+					MessageBox.Show(this,"You must specify a destination folder.","Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+					sbMain.Text = "Status";
+					return;
+				}		
+
+				// Grab source file
+				FileInfo oFIBytesEncrypted = new FileInfo(txtUnlockFolderSource.Text.ToString());
+
+				// Existence is checked before any engine object is created, so a missing source
+				// never reaches the decrypt step.
+				if (oFIBytesEncrypted.Exists == true)
+				{
+					sbMain.Text = txtUnlockFolderSource.Text.ToString() + ": Unlocking secure folder...";
+
+					// Decrypt the bytes from the source file
+					int iReturn;
+
+					xICE_Engine.clsXICEClass oDecryptBytes = new xICE_Engine.clsXICEClass();
+					xICE_Engine.clsFoldersClass oUnpackFolder = new xICE_Engine.clsFoldersClass();
+				
+                    // The decrypted package is written to the destination path plus ".temp", e.g.
+                    // "C:\Docs\Report" gives "C:\Docs\Report.temp". UnPackFiles reads that same
+                    // name, and the final delete removes it, so all three must build it
+                    // identically. A return of 1 means success.
+                    if ((iReturn = oDecryptBytes.FastDecryptFile(txtUnlockFolderSource.Text.ToString(), txtUnlockFolderPassword.Text.ToString(), txtUnlockFolderDestination.Text.ToString() + ".temp", true)) != 1)
+					{
+						// Restore cursor
+						Cursor = Cursors.Default;
+					
+						sbMain.Text = txtUnlockFolderSource.Text.ToString() + ": Unlocking secure folder...";
+					
+						// Only this engine error number gets the short password message, with the
+						// password selected for retyping. Every other failure shows the engine's
+						// number and description.
+						if (oDecryptBytes.LastErrNum.ToString() == "65102")
+						{
+							MessageBox.Show(this,"Wrong Password","Warning",MessageBoxButtons.OK,MessageBoxIcon.Information);
+						
+							txtUnlockFolderPassword.SelectAll();
+							txtUnlockFolderPassword.Focus();
+							sbMain.Text = "Status";
+						
+							return;
+						}
+					
+						MessageBox.Show(this,"Error #" + oDecryptBytes.LastErrNum + ": " + oDecryptBytes.LastErrDes + "","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+						sbMain.Text = "Status";
+					
+						return;
+					}
+					else
+					{
+						sbMain.Text = txtUnlockFolderDestination.Text.ToString() + ".temp: Unpacking folder package...";
+
+						// Unpack the files
+						if ((iReturn = oUnpackFolder.UnPackFiles(txtUnlockFolderDestination.Text.ToString() + ".temp", txtUnlockFolderDestination.Text.ToString(),true)) != 1)
+						{
+							// Restore cursor
+							Cursor = Cursors.Default;
+
+							sbMain.Text = txtUnlockFolderDestination.Text.ToString() + ".temp: Unpacking folder package...";
+
+							MessageBox.Show(this,"Error #" + oUnpackFolder.LastErrNum + ": " + oUnpackFolder.LastErrDes + "","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+							sbMain.Text = "Status";
+
+							return;
+						}
+						else
+						{
+							// Restore cursor
+							Cursor = Cursors.Default;
+
+							sbMain.Text = txtUnlockFolderSource.Text.ToString() + ": Operation completed successfully";
+							// The success message comes before the optional delete and open. The
+							// source is deleted only after both decrypt and unpack have returned
+							// 1.
+							MessageBox.Show(this,"Operation completed successfully!","Success",MessageBoxButtons.OK,MessageBoxIcon.Information);
+
+							// Check to see if we should delete the file
+							if (chkDeleteUnlockFolder.Checked)
+							{
+								// We should delete
+								File.Delete(txtUnlockFolderSource.Text.ToString());
+							}
+
+							// Open the file
+							if (chkOpenUnlockFolder.Checked)
+							{
+								// Open the file
+								System.Diagnostics.Process.Start(txtUnlockFolderDestination.Text.ToString());
+							}
+
+							// Cleanup the temp file
+							File.Delete(txtUnlockFolderDestination.Text.ToString() + ".temp");
+						}
+					}
+				}
+				else
+				{
+					// Restore cursor
+					Cursor = Cursors.Default;
+
+					MessageBox.Show(this,"Source file does not exist.","Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+					sbMain.Text = "Status";
+					return;
+				}
+			
+				// Restore cursor
+				Cursor = Cursors.Default;
+
+				sbMain.Text = "Status";
+	
+			}
+			catch (Exception err)
+			{
+				// Restore cursor
+				Cursor = Cursors.Default;
+				
+				// Any exception thrown while unlocking ends up here. The cursor is restored and
+				// the message is shown as a warning.
+				MessageBox.Show(this,err.Message.ToString(),"Error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+			}
+		}
+                
+
+        private void lstAttachments_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void mnuOptionsEmailSettings_Click(object sender, System.EventArgs e)
+		{
+			// The dialog's result is not checked, and nothing on this form is refreshed
+			// afterwards.
+			frmEmailSettings oEmail = new frmEmailSettings();
+			
+			oEmail.ShowDialog();
+			
+		}
+
+		private void mnuOptionsPasswordSettings_Click(object sender, System.EventArgs e)
+		{
+			frmPasswordSettings oPass = new frmPasswordSettings();
+			
+			oPass.ShowDialog();
+			
+			// Defaults are reloaded only when the settings dialog closes with OK. A cancelled
+			// dialog leaves every password box as it was.
+			if (oPass.DialogResult == DialogResult.OK)
+			{
+				// Check the registry to see what quality they selected
+				Microsoft.Win32.RegistryKey reg;
+
+				// Open the key for the next retrieval
+				reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+				// Check if the key exists
+				if (reg == null)
+				{
+					// Create it
+					reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+				}
+
+				// Grab the default password from the registry
+				if (reg.GetValue("PasswordSetup") != null)
+				{
+					// Create a class and decrypt the password from the registry
+					xICE_Engine.clsXICEClass oDecrypt = new xICE_Engine.clsXICEClass();
+
+					// Variables to hold it.
+					string sEncryptPassword = "";
+					string sDecryptPassword = "";
+				
+					// Make the call
+					oDecrypt.DecryptText(reg.GetValue("EncryptPassword").ToString(),"EncryptPassword",ref sEncryptPassword);
+					// The second argument is the registry value name that was read, given to
+					// DecryptText together with its data.
+					oDecrypt.DecryptText(reg.GetValue("DecryptPassword").ToString(),"DecryptPassword",ref sDecryptPassword);
+
+					// Set the values
+					txtFilePassword.Text = sEncryptPassword;
+					// The stored encrypt password fills the three locking pages (file, folder,
+					// send e-mail). The decrypt password fills the three unlocking pages.
+					txtSecureFolderPassword.Text = sEncryptPassword;
+					txtSendEmailPassword.Text = sEncryptPassword;
+					txtUnlockFilePassword.Text = sDecryptPassword;
+					txtUnlockFolderPassword.Text = sDecryptPassword;
+					txtUnlockEmailPassword.Text = sDecryptPassword;
+				}
+			}
+			
+		}
+
+		private void mnuHelpTopics_Click(object sender, System.EventArgs e)
+		{
+			System.Diagnostics.Process.Start("http://www.product-site.example/help.asp");
+			// The help menu marks the matching link as visited, so the link and the menu item look
+			// the same.
+			lnkHelpTopics.LinkVisited = true;
+		
+		}
+
+		private void mnuOptions_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		/// <summary>
+		/// Picks the task page from the chosen path: ".xfi" goes to unlock file, ".xfl" to unlock
+		/// folder, any other existing file to secure file, and an existing folder to secure folder.
+		/// </summary>
+		private void mnuFileOpen_Click(object sender, System.EventArgs e)
+		{
+			// Set filter for file extnsion and default file extension 
+			ofdlgOpen.Filter = "All Files (*.*)|*.*";
+
+			// Display OpenFileDialog by calling ShowDialog method 
+			ofdlgOpen.ShowDialog();
+
+			// Get the name of the file to save what user has typed
+			if (ofdlgOpen.FileName.Length > 0)
+			{
+				// Check for file...
+				try
+				{
+					if (ofdlgOpen.FileName.Length > 0)
+					{
+						Microsoft.Win32.RegistryKey reg;
+						xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
+						string sEncryptPassword = "";
+						string sDecryptPassword = "";
+						ShortFileNameFix.clsLongFileNameWrapperClass oShortToLong = new clsLongFileNameWrapperClass();
+
+						string xFullAllFilePath = ofdlgOpen.FileName;
+
+						FileInfo oUnlockFile = new FileInfo(xFullAllFilePath);
+						DirectoryInfo oUnlockFolder = new DirectoryInfo(xFullAllFilePath);
+
+						// Extension checks run before the existence checks, so an existing ".xfi"
+						// or ".xfl" file opens an unlock page, never the secure-file page. The
+						// test ignores case.
+						if (xFullAllFilePath.Substring(xFullAllFilePath.Length-4,4).ToLower() == ".xfi")
+						{
+							// Go to the page
+							pnlUnlockFile.BringToFront();
+							fraMain.Text = lnkUnlockFile.Text;
+
+							// Mark it visited
+							lnkUnlockFile.LinkVisited = true;
+
+							// Update available controls
+							if (oUnlockFile.Exists)
+							{
+								// Source boxes show the path as returned by GetLongPathName, and
+								// each destination is derived from that text.
+								txtUnlockFileSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+								// Drops the last four characters, e.g. "C:\Docs\a.txt.xfi" becomes
+								// "C:\Docs\a.txt", the name this page would have produced on
+								// locking.
+								txtUnlockFileDestination.Text = txtUnlockFileSource.Text.Substring(0,txtUnlockFileSource.Text.Length-4);
+
+								// Open the key for the next retrieval
+								reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+								// Check if the key exists
+								if (reg == null)
+								{
+									// Create it
+									reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+								}
+
+								// Grab the Decrypt Password
+								if (reg.GetValue("PasswordSetup") != null)
+								{
+									// Decrypt the passwords
+									oDecryptPassword.DecryptText(reg.GetValue("DecryptPassword").ToString(),"DecryptPassword",ref sDecryptPassword);
+
+									txtUnlockFilePassword.Text = sDecryptPassword;
+								}
+
+								// Focus moves to the password box whether or not a stored password
+								// was filled in.
+								txtUnlockFilePassword.Focus();
+						
+							}
+
+							// Process for unlock secure file
+							return;
+						}
+						else if (xFullAllFilePath.Substring(xFullAllFilePath.Length-4,4).ToLower() == ".xfl")
+						{
+							// Go to the page
+							pnlUnlockFolder.BringToFront();
+							fraMain.Text = lnkUnlockFolder.Text;
+
+							// Mark it visited
+							lnkUnlockFolder.LinkVisited = true;
+
+							// Update available controls
+							if (oUnlockFile.Exists)
+							{
+								txtUnlockFolderSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+								// Drops the last four characters of the long path, e.g.
+								// "C:\Docs\Report.xfl" becomes "C:\Docs\Report".
+								txtUnlockFolderDestination.Text = txtUnlockFolderSource.Text.Substring(0,txtUnlockFolderSource.Text.Length-4);
+
+								// Open the key for the next retrieval
+								reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+								// Check if the key exists
+								if (reg == null)
+								{
+									// Create it
+									reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+								}
+
+								// Grab the Decrypt Password
+								if (reg.GetValue("PasswordSetup") != null)
+								{
+									// Decrypt the passwords
+									oDecryptPassword.DecryptText(reg.GetValue("DecryptPassword").ToString(),"DecryptPassword",ref sDecryptPassword);
+
+									txtUnlockFolderPassword.Text = sDecryptPassword;
+								}
+
+								txtUnlockFolderPassword.Focus();
+							}
+
+							// Process for unlock secure folder
+							return;
+						}
+						else if (oUnlockFile.Exists)
+						{
+							// Go to the page
+							pnlSecureFile.BringToFront();
+							lnkSecureFile.LinkVisited = true;
+							fraMain.Text = lnkSecureFile.Text;
+
+							txtFileSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+							// Locking appends ".xfi" to the long source path, e.g. "C:\Docs\a.txt"
+							// becomes "C:\Docs\a.txt.xfi". The unlock pages strip these four
+							// characters again.
+							txtFileDestination.Text = txtFileSource.Text + ".xfi";
+
+							// Open the key for the next retrieval
+							reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+							// Check if the key exists
+							if (reg == null)
+							{
+								// Create it
+								reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+							}
+
+							// Grab the Encrypt Password
+							if (reg.GetValue("PasswordSetup") != null)
+							{
+								oDecryptPassword.DecryptText(reg.GetValue("EncryptPassword").ToString(),"EncryptPassword",ref sEncryptPassword);
+
+								txtFilePassword.Text = sEncryptPassword;
+							}
+		
+							txtFilePassword.Focus();
+
+							return;
+						}
+						else if (oUnlockFolder.Exists)
+						{
+							// Go to the page
+							pnlSecureFolder.BringToFront();
+							lnkSecureFolder.LinkVisited = true;
+							fraMain.Text = lnkSecureFolder.Text;
+
+							txtSecureFolderSource.Text = oShortToLong.GetLongPathName(oUnlockFolder.FullName);
+							// Folders get ".xfl" appended, e.g. "C:\Docs\Report" becomes
+							// "C:\Docs\Report.xfl".
+							txtSecureFolderDestination.Text = txtSecureFolderSource.Text + ".xfl";
+
+							// Open the key for the next retrieval
+							reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+							// Check if the key exists
+							if (reg == null)
+							{
+								// Create it
+								reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+							}
+
+							// Grab the Encrypt Password
+							if (reg.GetValue("PasswordSetup") != null)
+							{
+								oDecryptPassword.DecryptText(reg.GetValue("EncryptPassword").ToString(),"EncryptPassword",ref sEncryptPassword);
+
+								txtSecureFolderPassword.Text = sEncryptPassword;
+							}
+		
+							txtSecureFolderPassword.Focus();
+
+							return;
+						}
+					}
+				}
+				catch (System.Exception)
+				{
+				}
+			}
+		}
+
+		private void mnuFileSecureFile_Click(object sender, System.EventArgs e)
+		{
+			// Set filter for file extnsion and default file extension 
+			ofdlgOpen.Filter = "All Files (*.*)|*.*";
+
+			// Display OpenFileDialog by calling ShowDialog method 
+			ofdlgOpen.ShowDialog();
+
+			// Get the name of the file to save what user has typed
+			if (ofdlgOpen.FileName.Length > 0)
+			{
+				// Check for file...
+				try
+				{
+					if (ofdlgOpen.FileName.Length > 0)
+					{
+						string xFullAllFilePath = ofdlgOpen.FileName;
+
+						FileInfo oUnlockFile = new FileInfo(xFullAllFilePath);
+
+						Microsoft.Win32.RegistryKey reg;
+						xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
+						string sEncryptPassword = "";
+						ShortFileNameFix.clsLongFileNameWrapperClass oShortToLong = new clsLongFileNameWrapperClass();
+
+						// Nothing changes unless the chosen file exists. The destination is the
+						// long source path plus ".xfi".
+						if (oUnlockFile.Exists)
+						{
+							// Go to the page
+							pnlSecureFile.BringToFront();
+							lnkSecureFile.LinkVisited = true;
+							fraMain.Text = lnkSecureFile.Text;
+
+							txtFileSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+							txtFileDestination.Text = txtFileSource.Text + ".xfi";
+
+							// Open the key for the next retrieval
+							reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+							// Check if the key exists
+							if (reg == null)
+							{
+								// Create it
+								reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+							}
+
+							// Grab the Encrypt Password
+							if (reg.GetValue("PasswordSetup") != null)
+							{
+								oDecryptPassword.DecryptText(reg.GetValue("EncryptPassword").ToString(),"EncryptPassword",ref sEncryptPassword);
+
+								txtFilePassword.Text = sEncryptPassword;
+							}
+		
+							txtFilePassword.Focus();
+						}
+					}
+				}
+				catch (System.Exception)
+				{
+				}
+			}
+		}
+
+		private void mnuFileUnlockSecureFile_Click(object sender, System.EventArgs e)
+		{
+			// Set filter for file extnsion and default file extension 
+			ofdlgOpen.Filter = "Encrypted Files (*.xfi)|*.xfi";
+
+			// Display OpenFileDialog by calling ShowDialog method 
+			ofdlgOpen.ShowDialog();
+
+			// Get the name of the file to save what user has typed
+			if (ofdlgOpen.FileName.Length > 0)
+			{
+				// Check for file...
+				try
+				{
+					if (ofdlgOpen.FileName.Length > 0)
+					{
+						string xFullAllFilePath = ofdlgOpen.FileName;
+
+						FileInfo oUnlockFile = new FileInfo(xFullAllFilePath);
+
+						Microsoft.Win32.RegistryKey reg;
+						xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
+						string sDecryptPassword = "";
+						ShortFileNameFix.clsLongFileNameWrapperClass oShortToLong = new clsLongFileNameWrapperClass();
+
+						// Go to the page
+						pnlUnlockFile.BringToFront();
+						fraMain.Text = lnkUnlockFile.Text;
+
+						// Mark it visited
+						lnkUnlockFile.LinkVisited = true;
+
+						// Update available controls
+						if (oUnlockFile.Exists)
+						{
+							txtUnlockFileSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+							txtUnlockFileDestination.Text = txtUnlockFileSource.Text.Substring(0,txtUnlockFileSource.Text.Length-4);
+
+							// Open the key for the next retrieval
+							reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+							// Check if the key exists
+							if (reg == null)
+							{
+								// Create it
+								reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+							}
+
+							// Grab the Decrypt Password
+							if (reg.GetValue("PasswordSetup") != null)
+							{
+								// Decrypt the passwords
+								oDecryptPassword.DecryptText(reg.GetValue("DecryptPassword").ToString(),"DecryptPassword",ref sDecryptPassword);
+
+								txtUnlockFilePassword.Text = sDecryptPassword;
+							}
+
+							txtUnlockFilePassword.Focus();
+						}
+					}
+				}
+				catch (System.Exception)
+				{
+				}
+			}
+		}
+
+		/// <summary>
+		/// Every send field is cleared before the stored encrypt password, if any, is filled in.
+		/// The security label and bar restart at "0 Bits" and 0.
+		/// </summary>
+		private void mnuSendSecureEmail_Click(object sender, System.EventArgs e)
+		{
+			fraMain.Text = lnkSendSecureMail.Text;
+
+			// Reset controls for initial start
+			txtTo.Text = "";
+			txtCC.Text = "";
+			txtBCC.Text = "";
+			txtSendEmailPassword.Text = "";
+			lblEmailSecurity.Text = "0 Bits";
+			pbEmailSecurity.Value = 0;
+			lstAttachments.Items.Clear();
+			txtMessage.Text = "";
+			txtSubject.Text = "";
+
+			pnlSendSecureMail.BringToFront();
+			lnkSendSecureMail.LinkVisited = true;
+
+			// Grab the default password from the registry
+			xICE_Engine.clsXICEClass oEncrypt = new xICE_Engine.clsXICEClass();
+			string sEncryptPassword = "";
+
+			// Grab values from registry
+			Microsoft.Win32.RegistryKey reg;
+
+			// Open the key for the next retrieval
+			reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+			// Check if the key exists
+			if (reg == null)
+			{
+				// Create it
+				reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+			}
+
+			// Grab the default password from the registry
+			if (reg.GetValue("PasswordSetup") != null)
+			{
+				// Create a class and decrypt the password from the registry
+				oEncrypt.DecryptText(reg.GetValue("EncryptPassword").ToString(),"EncryptPassword",ref sEncryptPassword);
+
+				// Set password box
+				txtSendEmailPassword.Text = sEncryptPassword;
+
+				// Clear string from memory
+				sEncryptPassword = "";
+			}
+		}
+
+		/// <summary>
+		/// The unlock e-mail boxes are cleared before the stored decrypt password, if any, is
+		/// filled in.
+		/// </summary>
+		private void mnuUnlockSecureEmail_Click(object sender, System.EventArgs e)
+		{
+			fraMain.Text = lnkUnlockSecureMail.Text;
+
+			// Reset objects for preperation
+			txtUnlockEmailMessage.Text = "";
+			txtUnlockEmailPassword.Text = "";
+			txtUnlockedEmail.Text = "";
+
+			pnlUnlockSecureMail.BringToFront();
+			lnkUnlockSecureMail.LinkVisited = true;
+			
+			// Grab the default password from the registry
+			Microsoft.Win32.RegistryKey reg;
+			xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
+			string sDecryptPassword = "";
+
+			// Open the key for the next retrieval
+			reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+			// Check if the key exists
+			if (reg == null)
+			{
+				// Create it
+				reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+			}
+
+			// Grab the default password from the registry
+			if (reg.GetValue("PasswordSetup") != null)
+			{
+				// Create a class and decrypt the password from the registry
+				oDecryptPassword.DecryptText(reg.GetValue("DecryptPassword").ToString(),"DecryptPassword",ref sDecryptPassword);
+
+				// Set password box
+				txtUnlockEmailPassword.Text = sDecryptPassword;
+			}
+		}
+
+		private void menuItem3_Click(object sender, System.EventArgs e)
+		{
+			// The running application version is appended to the update page's query string.
+			System.Diagnostics.Process.Start("http://www.product-site.example/updates.asp?ver=" + Application.ProductVersion);
+			lnkOnlineSupport.LinkVisited = true;
+		}
+
+		private void mnuFileSecureFolder_Click(object sender, System.EventArgs e)
+		{
+			// Display folder browser by calling ShowDialog method 
+			fbdlgOpen.ShowDialog();
+
+			// Get the name of the file to save what user has typed
+			if (fbdlgOpen.SelectedPath.Length > 0)
+			{
+				// Check for file...
+				try
+				{
+					if (fbdlgOpen.SelectedPath.Length > 0)
+					{
+						string xFullAllFilePath = fbdlgOpen.SelectedPath;
+
+						DirectoryInfo oUnlockFolder = new DirectoryInfo(xFullAllFilePath);
+
+						Microsoft.Win32.RegistryKey reg;
+						xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
+						string sEncryptPassword = "";
+						ShortFileNameFix.clsLongFileNameWrapperClass oShortToLong = new clsLongFileNameWrapperClass();
+
+						// The selected folder must exist before the page is switched. The
+						// destination is that folder's long path plus ".xfl".
+						if (oUnlockFolder.Exists)
+						{
+							// Go to the page
+							pnlSecureFolder.BringToFront();
+							lnkSecureFolder.LinkVisited = true;
+							fraMain.Text = lnkSecureFolder.Text;
+
+							txtSecureFolderSource.Text = oShortToLong.GetLongPathName(oUnlockFolder.FullName);
+							txtSecureFolderDestination.Text = txtSecureFolderSource.Text + ".xfl";
+
+							// Open the key for the next retrieval
+							reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+							// Check if the key exists
+							if (reg == null)
+							{
+								// Create it
+								reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+							}
+
+							// Grab the Encrypt Password
+							if (reg.GetValue("PasswordSetup") != null)
+							{
+								oDecryptPassword.DecryptText(reg.GetValue("EncryptPassword").ToString(),"EncryptPassword",ref sEncryptPassword);
+
+								txtSecureFolderPassword.Text = sEncryptPassword;
+							}
+		
+							txtSecureFolderPassword.Focus();
+						}
+					}
+				}
+				catch (System.Exception)
+				{
+				}
+			}	
+		}
+
+		private void mnuUnlockSecureFolder_Click(object sender, System.EventArgs e)
+		{
+			// Set filter for file extnsion and default file extension 
+			ofdlgOpen.Filter = "Encrypted Folders (*.xfl)|*.xfl|All Files (*.*)|*.*";
+
+			// Display OpenFileDialog by calling ShowDialog method 
+			ofdlgOpen.ShowDialog();
+
+			// Get the name of the file to save what user has typed
+			if (ofdlgOpen.FileName.Length > 0)
+			{
+				// Check for file...
+				try
+				{
+					if (ofdlgOpen.FileName.Length > 0)
+					{
+						string xFullAllFilePath = ofdlgOpen.FileName;
+
+						FileInfo oUnlockFile = new FileInfo(xFullAllFilePath);
+
+						Microsoft.Win32.RegistryKey reg;
+						xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
+						string sDecryptPassword = "";
+						ShortFileNameFix.clsLongFileNameWrapperClass oShortToLong = new clsLongFileNameWrapperClass();
+
+						// Go to the page
+						pnlUnlockFolder.BringToFront();
+						fraMain.Text = lnkUnlockFolder.Text;
+
+						// Mark it visited
+						lnkUnlockFolder.LinkVisited = true;
+
+						// Update available controls
+						if (oUnlockFile.Exists)
+						{
+							txtUnlockFolderSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+							// This filter also allows All Files, so the chosen name may not end in
+							// ".xfl". Four characters are cut regardless, e.g. "C:\a\pack.bin"
+							// becomes "C:\a\pack".
+							txtUnlockFolderDestination.Text = txtUnlockFolderSource.Text.Substring(0,txtUnlockFolderSource.Text.Length-4);
+
+							// Open the key for the next retrieval
+							reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0",true);
+
+							// Check if the key exists
+							if (reg == null)
+							{
+								// Create it
+								reg = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");
+							}
+
+							// Grab the Decrypt Password
+							if (reg.GetValue("PasswordSetup") != null)
+							{
+								// Decrypt the passwords
+								oDecryptPassword.DecryptText(reg.GetValue("DecryptPassword").ToString(),"DecryptPassword",ref sDecryptPassword);
+
+								txtUnlockFolderPassword.Text = sDecryptPassword;
+							}
+
+							txtUnlockFolderPassword.Focus();
+						}
+					}
+				}
+				catch (System.Exception)
+				{
+				}
+			}
+		}
+
+		#endregion
+	}
+}
