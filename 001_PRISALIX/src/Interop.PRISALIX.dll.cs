@@ -290,15 +290,12 @@ namespace PRISALIX {
     /// Handler types for the event source below; they are not exposed to COM and only carry the
     /// .NET side of each event.
     /// </summary>
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     [ComVisibleAttribute(false)]
     public delegate void __SMTPSession_ConnectSMTPEventHandler();
     
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     [ComVisibleAttribute(false)]
     public delegate void __SMTPSession_SendSMTPEventHandler();
     
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     [ComVisibleAttribute(false)]
     public delegate void __SMTPSession_CloseSMTPEventHandler();
     
@@ -306,7 +303,6 @@ namespace PRISALIX {
     /// Description is passed by reference as a BStr, so a handler may overwrite the text and the
     /// component sees the new string after the handler returns.
     /// </summary>
-    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
     [ComVisibleAttribute(false)]
     public delegate void __SMTPSession_ErrorSMTPEventHandler([InAttribute()] short Number, [InAttribute(), OutAttribute()] [MarshalAs(UnmanagedType.BStr)] ref string Description);
     

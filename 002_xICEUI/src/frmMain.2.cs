@@ -14,24 +14,7 @@ namespace xICEUI
     /// </summary>
     public partial class frmMain : System.Windows.Forms.Form
     {
-        #region	Declarations
-        private System.Windows.Forms.OpenFileDialog ofdlgOpen;
-        private System.Windows.Forms.SaveFileDialog sfdlgSave;
-        private System.Windows.Forms.ImageList ilMain;
-        private System.Windows.Forms.StatusBar sbMain;
-        private System.Windows.Forms.MainMenu mnuMain;
-        private System.Windows.Forms.MenuItem mnuFile;
-        private System.Windows.Forms.MenuItem mnuFileOpen;
-        private System.Windows.Forms.MenuItem mnuFileExit;
-        private System.Windows.Forms.MenuItem mnuOptions;
-        private System.Windows.Forms.MenuItem mnuHelp;
-        private System.Windows.Forms.MenuItem mnuHelpAbout;
-        private System.Windows.Forms.MenuItem mnuHelpTopics;
-        #endregion
-
         #region Windows Form Designer generated code
-        IContainer components;
-
         /// <summary>
         /// All seven task panels sit in fraMain at the same location and size, so they overlap.
         /// Images and the icon are looked up by frmMain's type name, so renaming the class breaks

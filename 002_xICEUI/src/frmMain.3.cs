@@ -48,7 +48,9 @@ namespace xICEUI
 			if( IsRegistered(Application.ExecutablePath.Replace("xICEUI.exe", "xloader.sw")) == 2 )
 			{
 				Process.Start(Application.ExecutablePath.Replace("xICEUI.exe", "xLoader").ToString());
-				Application.Exit();
+				// Exit is posted to run after Load: under Mono, closing the form inside its own Load
+				// breaks the window creation that is still under way.
+				BeginInvoke(new MethodInvoker(Application.Exit));
 				// Returning here stops the rest of Load, so no registry entries are written when
 				// the licence check sends the user to xLoader.
 				return;
@@ -57,21 +59,21 @@ namespace xICEUI
 			if( IsRegistered(Application.ExecutablePath.Replace("xICEUI.exe", "xloader.sw")) == 3 )
 			{
 				Process.Start(Application.ExecutablePath.Replace("xICEUI.exe", "xLoader").ToString());
-				Application.Exit();
+				BeginInvoke(new MethodInvoker(Application.Exit));
 				return;
 			}
 
 			if( IsRegistered(Application.ExecutablePath.Replace("xICEUI.exe", "xloader.sw")) == 4 )
 			{
 				Process.Start(Application.ExecutablePath.Replace("xICEUI.exe", "xLoader").ToString());
-				Application.Exit();
+				BeginInvoke(new MethodInvoker(Application.Exit));
 				return;
 			}
 
 			if( IsRegistered(Application.ExecutablePath.Replace("xICEUI.exe", "xloader.sw")) == 5 )
 			{
 				Process.Start(Application.ExecutablePath.Replace("xICEUI.exe", "xLoader").ToString());
-				Application.Exit();
+				BeginInvoke(new MethodInvoker(Application.Exit));
 				return;
 			}
 

@@ -113,8 +113,8 @@ namespace xICEUI
 			// add the key under the current user. The stored password is read only when a
 			// "PasswordSetup" value exists. "EncryptPassword" must then also exist, or ToString on
 			// the missing value throws, and nothing in this handler catches it.
-			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\PridaLix\\xICE\\1.0", true);
-			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\PridaLix\\xICE\\1.0");}
+			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
+			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
 				// The stored value is passed through DecryptText with the value's own name as the
@@ -142,8 +142,8 @@ namespace xICEUI
 			Microsoft.Win32.RegistryKey objKey; 
 			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
 			string outText = "";
-			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\PridaLix\\xICE\\1.0", true);
-			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\PridaLix\\xICE\\1.0");}
+			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
+			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
 				c.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref outText);
@@ -168,8 +168,8 @@ namespace xICEUI
 			Microsoft.Win32.RegistryKey objKey; 
 			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
 			string outText = "";
-			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\PridaLix\\xICE\\1.0", true);
-			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\PridaLix\\xICE\\1.0");}
+			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
+			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
 				c.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref outText);
@@ -194,8 +194,8 @@ namespace xICEUI
 			Microsoft.Win32.RegistryKey objKey; 
 			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
 			string outText = "";
-			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\PridaLix\\xICE\\1.0", true);
-			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\PridaLix\\xICE\\1.0");}
+			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
+			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
 				c.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref outText);
@@ -222,8 +222,8 @@ namespace xICEUI
 			Microsoft.Win32.RegistryKey objKey; 
 			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
 			string outText = "";
-			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\PridaLix\\xICE\\1.0", true);
-			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\PridaLix\\xICE\\1.0");}
+			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
+			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
 				c.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref outText);
@@ -244,8 +244,8 @@ namespace xICEUI
 			Microsoft.Win32.RegistryKey objKey; 
 			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
 			string outText = "";
-			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\PridaLix\\xICE\\1.0", true);
-			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\PridaLix\\xICE\\1.0");}
+			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
+			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
 				c.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref outText);

@@ -145,6 +145,7 @@ namespace xICEUI
       // The designer-built controls must exist first. Anything later in construction that touches
       // a control depends on this call running before it.
       InitializeComponent();
+      blat.ErrorSMTP += new __SMTPSession_ErrorSMTPEventHandler(blat_ErrorSMTP);
       // Only the reference is stored. An empty array is passed through as it is, with no check for
       // its length.
       this.margs = args;

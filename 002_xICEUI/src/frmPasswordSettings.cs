@@ -245,11 +245,11 @@ namespace xICEUI
 			string decryptvalue, encryptvalue;
 			encryptvalue = ""; decryptvalue = "";
 			// Get encrypt and decrypt values
-			myRegKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\PridaLix\xICE\1.0",true);
+			myRegKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Network At Home Enterprises\xICE\1.0",true);
 			// On first run the key does not exist. Creating it here gives cmdOK_Click a key to
 			// open.
 			if (myRegKey == null)
-				myRegKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\PridaLix\xICE\1.0");
+				myRegKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Network At Home Enterprises\xICE\1.0");
 			// PasswordSetup is written only after both password values in cmdOK_Click, so its
 			// presence means both values exist to read.
 			if ((myRegKey.GetValue("PasswordSetup")) != null) 
@@ -274,7 +274,7 @@ namespace xICEUI
 			string decryptvalue, encryptvalue;
 			encryptvalue = ""; decryptvalue = "";
 			// Save encrypt and decrypt values
-			myRegKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\PridaLix\xICE\1.0",true);
+			myRegKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Network At Home Enterprises\xICE\1.0",true);
 			// The encrypt pair is checked first, so only one warning appears even when both pairs
 			// differ. Nothing is saved unless both pairs match.
 			if (txtEncryptPassword.Text != txtEncryptConfirm.Text)
