@@ -62,6 +62,8 @@ namespace PRISALIX {
                     }
                 }
                 Status = "Sent";
+            } catch (SmtpFailedRecipientsException ex) {
+                RaiseError((short)ex.InnerExceptions[0].StatusCode, ex.InnerExceptions[0].Message);
             } catch (SmtpException ex) {
                 RaiseError((short)ex.StatusCode, ex.InnerException == null ? ex.Message : ex.Message + " " + ex.InnerException.Message);
             } catch (Exception ex) {
