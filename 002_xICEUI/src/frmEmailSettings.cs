@@ -1,3 +1,6 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 namespace xICEUI
@@ -216,8 +219,6 @@ namespace xICEUI
 		private void frmEmailSettings_Load(object sender, System.EventArgs e)
 		{
 			RegistryKey myRegKey;
-			xICE_Engine.clsXICEClass objXICE = new xICE_Engine.clsXICEClass();
-			string password = "";
 			myRegKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\PridaLix\xICE\1.0",true);
 			if (myRegKey == null)
 				myRegKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\PridaLix\xICE\1.0");
@@ -227,24 +228,45 @@ namespace xICEUI
 				txtName.Text = myRegKey.GetValue("Name").ToString();
 				txtEmail.Text = myRegKey.GetValue("Email").ToString();
 				txtUserName.Text = myRegKey.GetValue("UserName").ToString();
-				// The password is kept encrypted with "Password" as the key, as cmdSendNow reads it.
-				objXICE.DecryptText(myRegKey.GetValue("Password").ToString(),"Password",ref password);
-				txtPassword.Text = password;
+				txtPassword.Text = UnprotectPassword(myRegKey.GetValue("Password").ToString());
 				txtOutgoingServer.Text = myRegKey.GetValue("OutgoingServer").ToString();
+			}
+		}
+
+		/// <summary>
+		/// The account password is kept with the data protection of the current Windows user, so
+		/// only that user can read it back.
+		/// </summary>
+		internal static string ProtectPassword(string password)
+		{
+			return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+		}
+
+		/// <summary>
+		/// A password kept the older way, secured with the fixed key "Password", is still read.
+		/// </summary>
+		internal static string UnprotectPassword(string stored)
+		{
+			try
+			{
+				return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+			}
+			catch (Exception ex) when (ex is CryptographicException || ex is FormatException)
+			{
+				string password = "";
+				new xICE_Engine.clsXICEClass().DecryptText(stored, "Password", ref password);
+				return password;
 			}
 		}
 
 		private void cmdOK_Click(object sender, System.EventArgs e)
 		{
 			RegistryKey myRegKey;
-			xICE_Engine.clsXICEClass objXICE = new xICE_Engine.clsXICEClass();
-			string password = "";
 			myRegKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\PridaLix\xICE\1.0");
 			myRegKey.SetValue("Name",txtName.Text);
 			myRegKey.SetValue("Email",txtEmail.Text);
 			myRegKey.SetValue("UserName",txtUserName.Text);
-			objXICE.EncryptText(txtPassword.Text,"Password",ref password);
-			myRegKey.SetValue("Password",password);
+			myRegKey.SetValue("Password",ProtectPassword(txtPassword.Text));
 			myRegKey.SetValue("OutgoingServer",txtOutgoingServer.Text);
 			myRegKey.SetValue("Setup","true");
 		}

@@ -47,8 +47,8 @@ namespace xICEUI
 					return;
 				}
 
-				// if checked, delete the original file
-				if (chkSecureFile_Delete.Checked == true)
+				// if checked, delete the original file, unless the locked file was written over it
+				if (chkSecureFile_Delete.Checked == true && string.Compare(System.IO.Path.GetFullPath(txtFileSource.Text), System.IO.Path.GetFullPath(txtFileDestination.Text), true) != 0)
 				{
 					System.IO.File.Delete(txtFileSource.Text.ToString());
 				}
@@ -556,8 +556,8 @@ namespace xICEUI
 					}
 				}
 
-				// if checked, delete the original file
-				if (chkDeleteUnlockFile.Checked == true)
+				// if checked, delete the original file, unless the unlocked file was written over it
+				if (chkDeleteUnlockFile.Checked == true && string.Compare(System.IO.Path.GetFullPath(txtUnlockFileSource.Text), System.IO.Path.GetFullPath(txtUnlockFileDestination.Text), true) != 0)
 				{
 					System.IO.File.Delete(txtUnlockFileSource.Text.ToString());
 				}

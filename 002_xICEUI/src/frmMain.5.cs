@@ -220,7 +220,7 @@ namespace xICEUI
 
                 if (lstAttachments.Items.Count != 0)
                 {
-                    string strTempPath = Path.GetTempPath();
+                    string strTempPath;
                     string strSrcFile, strSrcFileTemp, strDestFile;
                     FileInfo oInFileInfo, oQuickFileInfo;
 
@@ -228,6 +228,11 @@ namespace xICEUI
 
                     foreach (string strFile in lstAttachments.Items)
                     {
+                        // Each attachment gets a new folder of its own in the temp folder, so its
+                        // temp name is never the original file nor that of another attachment.
+                        strTempPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+                        Directory.CreateDirectory(strTempPath);
+
                         // Files already ending in ".xfi" are copied into the temp folder as they
                         // are, not encrypted a second time. The extension test needs a path of at
                         // least 4 characters; list entries are full paths, which meet that.
@@ -244,9 +249,7 @@ namespace xICEUI
 
                         oInFileInfo = new FileInfo(strFile);
 
-                        // Every attachment lands in the temp folder under its bare file name. Two
-                        // attachments with the same name from different folders therefore share
-                        // one temp path, and the later one overwrites the earlier.
+                        // Every attachment keeps its bare file name in its own temp folder.
                         strSrcFileTemp = strTempPath + oInFileInfo.Name;
                         // The encrypted output is the temp name plus ".xfi". Only this file is
                         // added to the attachment list.
@@ -258,10 +261,13 @@ namespace xICEUI
                             strSrcFile, true);
                         
                         // The engine returns 1 on success. Any other value stops the whole send,
-                        // and attachments already encrypted stay in the temp folder.
+                        // and the temp folders made so far are removed.
                         if (err != 1)
                         {
                             Cursor = Cursors.Default;
+                            Directory.Delete(strTempPath, true);
+                            foreach (string strTemp in aTemp_Attachments)
+                                Directory.Delete(Path.GetDirectoryName(strTemp), true);
 
                             sbMain.Text = strFile + ": Operation failed";
                             MessageBox.Show(this, "Error #" + clsxICE.LastErrNum + ": " + 
@@ -288,19 +294,20 @@ namespace xICEUI
                 strTempUsername = myKeyXICE_Account.GetValue("UserName").ToString();
 
                 string strTempDecrypted = "";
-                // The stored SMTP password is kept encrypted with the fixed key "Password". The
-                // decrypt result code is not checked here.
-                err = clsxICE.DecryptText(myKeyXICE_Account.GetValue("Password").ToString(), "Password", ref strTempDecrypted);
+                // The stored SMTP password is kept with the current user's data protection.
+                strTempDecrypted = frmEmailSettings.UnprotectPassword(myKeyXICE_Account.GetValue("Password").ToString());
                 strTempPassword = strTempDecrypted;
                 strTempServer = myKeyXICE_Account.GetValue("OutgoingServer").ToString();                
 
                 sbMain.Text = "Secure Message Body: Operation in progress...";
                 err = clsxICE.EncryptText(txtMessage.Text.ToString(), txtSendEmailPassword.Text.ToString(), ref strTempMessage);
 
-                // A failure here leaves any encrypted attachments in the temp folder.
+                // A failure here removes the encrypted attachments and their temp folders.
                 if (err != 1)
                 {
                     Cursor = Cursors.Default;
+                    foreach (string strTemp in aTemp_Attachments)
+                        Directory.Delete(Path.GetDirectoryName(strTemp), true);
                     sbMain.Text = "Message Body: Securing message body...";
                     MessageBox.Show(this, "Error #" + clsxICE.LastErrNum + ": " + clsxICE.LastErrDes, "Error", 
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -348,11 +355,12 @@ namespace xICEUI
                 blat.SendEmail();
 
                 // Temporary attachments are deleted before the send result is checked, so they go
-                // away on success and on a reported failure alike. An exception thrown earlier
-                // skips this loop and leaves them in the temp folder.
+                // away on success and on a reported failure alike, with their temp folders. An
+                // exception thrown earlier skips this loop and leaves them in the temp folder.
                 foreach (string strFile in aTemp_Attachments)
                 {
                     File.Delete(strFile);
+                    Directory.Delete(Path.GetDirectoryName(strFile));
                 }
 
                 if (blatRet != 1)

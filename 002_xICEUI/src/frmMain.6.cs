@@ -174,6 +174,9 @@ namespace xICEUI
 							MessageBox.Show(this,"Error #" + oUnpackFolder.LastErrNum + ": " + oUnpackFolder.LastErrDes + "","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 							sbMain.Text = "Status";
 
+							// The decrypted package is plain data, so it goes on this failure too
+							File.Delete(txtUnlockFolderDestination.Text.ToString() + ".temp");
+
 							return;
 						}
 						else

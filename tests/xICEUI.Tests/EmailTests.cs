@@ -65,9 +65,9 @@ namespace xICEUI.Tests
 			Assert.Equal("Ann Sender", Value(AccountKey, "Name"));
 			Assert.Equal("localhost", Value(AccountKey, "OutgoingServer"));
 			Assert.NotEqual("smtp-pw", Value(AccountKey, "Password"));
+			// The fixed key "Password" in the program no longer opens the kept password.
 			string password = "";
-			new xICE_Engine.clsXICEClass().DecryptText((string)Value(AccountKey, "Password"), "Password", ref password);
-			Assert.Equal("smtp-pw", password);
+			Assert.Equal(0, new xICE_Engine.clsXICEClass().DecryptText((string)Value(AccountKey, "Password"), "Password", ref password));
 
 			string shown = null;
 			Ui.Run(() => Ui.Call(main, "cmdConfigureEmail_Click"), dialog =>
@@ -76,6 +76,17 @@ namespace xICEUI.Tests
 				dialog.Close();
 			});
 			Assert.Equal("ann@example.com smtp-pw", shown);
+
+			// A password kept the older way is still read.
+			new xICE_Engine.clsXICEClass().EncryptText("old-pw", "Password", ref password);
+			using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(AccountKey, true))
+				key.SetValue("Password", password);
+			Ui.Run(() => Ui.Call(main, "cmdConfigureEmail_Click"), dialog =>
+			{
+				shown = Ui.Text(dialog, "txtPassword");
+				dialog.Close();
+			});
+			Assert.Equal("old-pw", shown);
 		}
 
 		[Fact]
@@ -99,8 +110,16 @@ namespace xICEUI.Tests
 				File.WriteAllText(Path.Combine(Dir, name), "content of " + name);
 				attachments.Items.Add(Path.Combine(Dir, name));
 			}
+			// A file that sits in the temp folder itself is attached, and kept.
+			string inTemp = Path.Combine(Path.GetTempPath(), Path.GetFileName(Dir) + ".txt");
+			File.WriteAllText(inTemp, "kept");
+			attachments.Items.Add(inTemp);
+			string[] tempBefore = Directory.GetDirectories(Path.GetTempPath());
 
 			Assert.Equal(new[] { "Success" }, Ui.Run(() => Ui.Call(main, "cmdSendNow_Click")));
+			Assert.Equal("kept", File.ReadAllText(inTemp));
+			File.Delete(inTemp);
+			Assert.Equal("smtp-pw", Ui.Get<PRISALIX.SMTPSessionClass>(main, "blat").Password);
 
 			string[] mail = File.ReadAllText(Path.Combine(mailbox, "1.txt")).Replace("\r", "").Split('\n');
 			Assert.Contains("From: Ann Sender <ann@example.com>", mail);
@@ -109,7 +128,7 @@ namespace xICEUI.Tests
 			Assert.Contains("Rcpt: bob@example.com carol@example.com dave@example.com", mail);
 			Assert.Contains("Attachment: a.txt.xfi application/octet-stream", mail);
 			Assert.Contains("Attachment: b.bin.xfi application/octet-stream", mail);
-			Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "a.txt.xfi")));
+			Assert.Empty(Directory.GetDirectories(Path.GetTempPath()).Except(tempBefore));
 			string back = Path.Combine(Dir, "back.txt");
 			Assert.Equal(1, new xICE_Engine.clsXICEClass().FastDecryptFile(Path.Combine(mailbox, "1-b.bin.xfi"), "mail-pw", back, true));
 			Assert.Equal("content of b.bin", File.ReadAllText(back));

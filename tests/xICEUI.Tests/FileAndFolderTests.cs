@@ -49,6 +49,38 @@ namespace xICEUI.Tests
 		}
 
 		[Fact]
+		public void LockingAndUnlockingAFileInPlaceKeepsIt()
+		{
+			string file = Path.Combine(Dir, "notes.txt");
+			File.WriteAllText(file, "in place");
+			Assert.Equal(new[] { "Warning" }, Ui.Run(() => { Ui.Set(main, "txtFileSource", file); Ui.Set(main, "txtFileDestination", file); }));
+			Ui.Set(main, "txtFilePassword", "pw-in-place");
+			Assert.Equal(new[] { "Success" }, Ui.Run(() => Ui.Call(main, "cmdSecureFile_Click")));
+			Assert.NotEqual("in place", File.ReadAllText(file));
+
+			Assert.Equal(new[] { "Warning" }, Ui.Run(() => { Ui.Set(main, "txtUnlockFileSource", file); Ui.Set(main, "txtUnlockFileDestination", file); }));
+			Ui.Set(main, "txtUnlockFilePassword", "pw-in-place");
+			Ui.Get<CheckBox>(main, "chkOpenUnlockFile").Checked = false;
+			Assert.Equal(new[] { "Success" }, Ui.Run(() => Ui.Call(main, "cmdUnlockFile_Click")));
+			Assert.Equal("in place", File.ReadAllText(file));
+		}
+
+		[Fact]
+		public void UnlockFolderOfALockedFileThatIsNoFolderLeavesNoPlainPackage()
+		{
+			string locked = Path.Combine(Dir, "Docs.xfl");
+			File.WriteAllText(Path.Combine(Dir, "plain.txt"), "not a folder package");
+			Assert.Equal(1, new xICE_Engine.clsXICEClass().FastEncryptFile(Path.Combine(Dir, "plain.txt"), "pw", locked, true));
+			Ui.Set(main, "txtUnlockFolderSource", locked);
+			Ui.Set(main, "txtUnlockFolderDestination", Path.Combine(Dir, "Docs"));
+			Ui.Set(main, "txtUnlockFolderPassword", "pw");
+
+			Assert.Equal(new[] { "Error" }, Ui.Run(() => Ui.Call(main, "cmdUnlockFolder_Click")));
+			Assert.False(File.Exists(Path.Combine(Dir, "Docs.temp")));
+			Assert.True(File.Exists(locked));
+		}
+
+		[Fact]
 		public void SecureFolderThenUnlockFolderGivesTheTreeBack()
 		{
 			string folder = Path.Combine(Dir, "Docs");
