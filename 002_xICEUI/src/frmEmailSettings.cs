@@ -231,6 +231,7 @@ namespace xICEUI
 				txtPassword.Text = UnprotectPassword(myRegKey.GetValue("Password").ToString());
 				txtOutgoingServer.Text = myRegKey.GetValue("OutgoingServer").ToString();
 			}
+			myRegKey.Close();
 		}
 
 		/// <summary>
@@ -269,6 +270,7 @@ namespace xICEUI
 			myRegKey.SetValue("Password",ProtectPassword(txtPassword.Text));
 			myRegKey.SetValue("OutgoingServer",txtOutgoingServer.Text);
 			myRegKey.SetValue("Setup","true");
+			myRegKey.Close();
 		}
 	}
 }

@@ -98,15 +98,16 @@ namespace xICEUI
 				objxICE.DecryptText( rk1.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref strPassword );
 				txtFilePassword.Text = strPassword;
 			}
+			rk1.Close();
 
 			pnlSecureFile.BringToFront();
 			// Same sizing as in spMain_SplitterMoved, applied once at startup.
 			pnlOptions.Left = spMain.Left;
 			pnlOptions.Width = this.Width - pnlOptions.Left - spMain.Width;
 			string strIcon;
-			// Both parts must pass. Version 5.1 picks lockxp.ico, while 5.0 and 6.0 both pick
-			// lock95.ico because their minor number is 0.
-			if( (Environment.OSVersion.Version.Major > 4) & (Environment.OSVersion.Version.Minor > 0) )
+			// Version 5.1 and every later version pick lockxp.ico, while 5.0 and earlier pick
+			// lock95.ico.
+			if( (Environment.OSVersion.Version.Major > 5) | ((Environment.OSVersion.Version.Major == 5) & (Environment.OSVersion.Version.Minor > 0)) )
 			{
 				strIcon = @"\lockxp.ico";
 			}
@@ -167,6 +168,7 @@ namespace xICEUI
 			// last ran.
 			rk1.SetValue("Version", Application.ProductVersion);
 			rk1.SetValue("Path", Application.StartupPath);
+			rk1.Close();
 
 			// This runs last so that a path given on the command line can replace the panel and
 			// default password set up above.
@@ -228,6 +230,7 @@ namespace xICEUI
 								objxICE.DecryptText( rk1.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref strPassword2 );						
 								txtUnlockFilePassword.Text = strPassword2;
 							}
+							rk1.Close();
 							txtUnlockFilePassword.Focus();
 						}
 					}
@@ -252,6 +255,7 @@ namespace xICEUI
 								objxICE.DecryptText( rk1.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref strPassword2 );						
 								txtUnlockFolderPassword.Text = strPassword2;
 							}
+							rk1.Close();
 							txtUnlockFolderPassword.Focus();
 						}
 					}
@@ -277,6 +281,7 @@ namespace xICEUI
 								objxICE.DecryptText( rk1.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref strPassword );						
 								txtFilePassword.Text = strPassword;
 							}
+							rk1.Close();
 							txtFilePassword.Focus();
 						}
 						else if( dir.Exists )
@@ -297,6 +302,7 @@ namespace xICEUI
 								objxICE.DecryptText( rk1.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref strPassword );						
 								txtSecureFolderPassword.Text = strPassword;
 							}
+							rk1.Close();
 							txtSecureFolderPassword.Focus();
 						}
 					}
@@ -383,6 +389,7 @@ namespace xICEUI
 				objxICE.DecryptText( rk1.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref strPassword );						
 				txtFilePassword.Text = strPassword;
 			 }
+			rk1.Close();
 		}
 
 		private void lnkDecryptFile_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -412,6 +419,7 @@ namespace xICEUI
 				objxICE.DecryptText( rk1.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref strPassword );						
 				txtUnlockFilePassword.Text = strPassword;
 			}
+			rk1.Close();
 		}
 
 		private void pnlUnlockFile_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -445,6 +453,7 @@ namespace xICEUI
 				objxICE.DecryptText( rk1.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref strPassword );						
 				txtSecureFolderPassword.Text = strPassword;
 			}
+			rk1.Close();
 		}
 
 		private void lnkUnlockFolder_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -473,6 +482,7 @@ namespace xICEUI
 				objxICE.DecryptText( rk1.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref strPassword );						
 				txtUnlockFolderPassword.Text = strPassword;
 			}
+			rk1.Close();
 		}
 
 		private void lnkSendSecureMail_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -504,6 +514,7 @@ namespace xICEUI
 				objxICE.DecryptText( rk1.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref strPassword );						
 				txtSendEmailPassword.Text = strPassword;
 			}
+			rk1.Close();
 		}
 
 		private void lnkUnlockSecureMail_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -528,6 +539,7 @@ namespace xICEUI
 				objxICE.DecryptText( rk1.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref strPassword );						
 				txtUnlockEmailPassword.Text = strPassword;
 			}
+			rk1.Close();
 		}
 
 		private void mnuHelpAbout_Click(object sender, System.EventArgs e)
@@ -539,9 +551,9 @@ namespace xICEUI
 		private void cmdBrowseFileSource_Click(object sender, System.EventArgs e)
 		{
 			ofdlgOpen.Filter = "All Files (*.*)|*.*";
+			ofdlgOpen.FileName = "";
 			ofdlgOpen.ShowDialog();
-			// If the dialog is cancelled, FileName stays as it was. The links clear it to "", so a
-			// cancel after a reset leaves both boxes unchanged.
+			// FileName is cleared before the dialog, so a cancel leaves both boxes unchanged.
 			if( ofdlgOpen.FileName.Length != 0 )
 			{
 				txtFileSource.Text = ofdlgOpen.FileName;
@@ -556,6 +568,7 @@ namespace xICEUI
 		private void cmdBrowseFileDestination_Click(object sender, System.EventArgs e)
 		{
 			sfdlgSave.Filter = "Encrypted Files (*.xfi)|*.xfi";
+			sfdlgSave.FileName = "";
 			sfdlgSave.ShowDialog();
 			if( sfdlgSave.FileName.Length != 0 )
 			{

@@ -123,6 +123,7 @@ namespace xICEUI
 				c.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref outText);
 				txtFilePassword.Text = outText;
 			}
+			objKey.Close();
 		}
 
 		private void pbUnlockFile_Click(object sender, System.EventArgs e)
@@ -149,6 +150,7 @@ namespace xICEUI
 				c.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref outText);
 				txtUnlockFilePassword.Text = outText;
 			}
+			objKey.Close();
 		}
 
 		private void pbSecureFolder_Click(object sender, System.EventArgs e)
@@ -175,6 +177,7 @@ namespace xICEUI
 				c.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref outText);
 				txtSecureFolderPassword.Text = outText;
 			}
+			objKey.Close();
 		}
 
 		private void pbUnlockFolder_Click(object sender, System.EventArgs e)
@@ -201,6 +204,7 @@ namespace xICEUI
 				c.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref outText);
 				txtUnlockFolderPassword.Text = outText;
 			}
+			objKey.Close();
 		}
 
 		private void pbSendSecureEmail_Click(object sender, System.EventArgs e)
@@ -229,6 +233,7 @@ namespace xICEUI
 				c.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref outText);
 				txtSendEmailPassword.Text = outText;
 			}
+			objKey.Close();
 		}
 
 		private void pictureBox1_Click(object sender, System.EventArgs e)
@@ -251,6 +256,7 @@ namespace xICEUI
 				c.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref outText);
 				txtUnlockEmailPassword.Text = outText;
 			}
+			objKey.Close();
 		}
 		
 		private void pbHelpTopics_Click(object sender, System.EventArgs e)
@@ -471,9 +477,10 @@ namespace xICEUI
 		private void cmdBrowseUnlockFileSource_Click(object sender, System.EventArgs e)
 		{
 			ofdlgOpen.Filter = "Encrypted Files (*.xfi)|*.xfi";
+			ofdlgOpen.FileName = "";
 			ofdlgOpen.ShowDialog();
 			
-			// An empty FileName means the dialog was cancelled, because the panel switch clears it
+			// An empty FileName means the dialog was cancelled, because it is cleared just
 			// beforehand. Otherwise the ".xfi" rule from the drop handler applies; a name shorter
 			// than four characters makes Substring throw.
 			if (ofdlgOpen.FileName.Length > 0)
@@ -495,6 +502,7 @@ namespace xICEUI
 		private void cmdBrowseUnlockFileDestination_Click(object sender, System.EventArgs e)
 		{
 			sfdlgSave.Filter = "All Files (*.*)|*.*";
+			sfdlgSave.FileName = "";
 			sfdlgSave.ShowDialog();
 
 			// A cancelled dialog leaves the destination unchanged, but focus still moves to the

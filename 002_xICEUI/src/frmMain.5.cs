@@ -169,8 +169,10 @@ namespace xICEUI
                         frmEmailSettings frmEmailSettings = new frmEmailSettings();
                         frmEmailSettings.ShowDialog();
                     }
+                    myKeyXICE.Close();
                     return;
                 }
+                myKeyXICE.Close();
 
                 clsXICEClass clsxICE = new clsXICEClass();
                 string strTempMessageBody, strTempUsername, strTempEmail, strTempName, strTempPassword, strTempServer;
@@ -298,6 +300,7 @@ namespace xICEUI
                 strTempDecrypted = frmEmailSettings.UnprotectPassword(myKeyXICE_Account.GetValue("Password").ToString());
                 strTempPassword = strTempDecrypted;
                 strTempServer = myKeyXICE_Account.GetValue("OutgoingServer").ToString();                
+                myKeyXICE_Account.Close();
 
                 sbMain.Text = "Secure Message Body: Operation in progress...";
                 err = clsxICE.EncryptText(txtMessage.Text.ToString(), txtSendEmailPassword.Text.ToString(), ref strTempMessage);
@@ -477,6 +480,7 @@ namespace xICEUI
 		// Secure Folder Function
         private void cmdBrowseSecureFolderSource_Click(object sender, System.EventArgs e)
         {
+            fbdlgOpen.SelectedPath = "";
             fbdlgOpen.ShowDialog();
 
             if (fbdlgOpen.SelectedPath.Length != 0)
@@ -556,6 +560,7 @@ namespace xICEUI
         private void cmdBrowseSecureFolderDestination_Click(object sender, System.EventArgs e)
         {
             sfdlgSave.Filter = "Encrypted Folders (*.xfl)|*.xfl";
+            sfdlgSave.FileName = "";
             sfdlgSave.ShowDialog();
 
             if (sfdlgSave.FileName.Length != 0)

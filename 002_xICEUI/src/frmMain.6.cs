@@ -21,6 +21,7 @@ namespace xICEUI
             ofdlgOpen.Filter = "Encrypted Folders (*.xfl)|*.xfl";
 
             // Display OpenFileDialog by calling ShowDialog method 
+            ofdlgOpen.FileName = "";
             ofdlgOpen.ShowDialog();
 
             // Get the name of the file to save what user has typed
@@ -45,6 +46,7 @@ namespace xICEUI
         private void cmdBrowseUnlockFolderDestination_Click(object sender, System.EventArgs e)
         {
             // Display folder browser by calling ShowDialog method 
+            fbdlgOpen.SelectedPath = "";
             fbdlgOpen.ShowDialog();
 
             // Get the name of the file to save what user has typed
@@ -301,6 +303,7 @@ namespace xICEUI
 					txtUnlockFolderPassword.Text = sDecryptPassword;
 					txtUnlockEmailPassword.Text = sDecryptPassword;
 				}
+				reg.Close();
 			}
 			
 		}
@@ -329,6 +332,7 @@ namespace xICEUI
 			ofdlgOpen.Filter = "All Files (*.*)|*.*";
 
 			// Display OpenFileDialog by calling ShowDialog method 
+			ofdlgOpen.FileName = "";
 			ofdlgOpen.ShowDialog();
 
 			// Get the name of the file to save what user has typed
@@ -391,6 +395,7 @@ namespace xICEUI
 
 									txtUnlockFilePassword.Text = sDecryptPassword;
 								}
+								reg.Close();
 
 								// Focus moves to the password box whether or not a stored password
 								// was filled in.
@@ -436,6 +441,7 @@ namespace xICEUI
 
 									txtUnlockFolderPassword.Text = sDecryptPassword;
 								}
+								reg.Close();
 
 								txtUnlockFolderPassword.Focus();
 							}
@@ -473,6 +479,7 @@ namespace xICEUI
 
 								txtFilePassword.Text = sEncryptPassword;
 							}
+							reg.Close();
 		
 							txtFilePassword.Focus();
 
@@ -507,6 +514,7 @@ namespace xICEUI
 
 								txtSecureFolderPassword.Text = sEncryptPassword;
 							}
+							reg.Close();
 		
 							txtSecureFolderPassword.Focus();
 
@@ -514,8 +522,9 @@ namespace xICEUI
 						}
 					}
 				}
-				catch (System.Exception)
+				catch (System.Exception Excep)
 				{
+					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 		}
@@ -526,6 +535,7 @@ namespace xICEUI
 			ofdlgOpen.Filter = "All Files (*.*)|*.*";
 
 			// Display OpenFileDialog by calling ShowDialog method 
+			ofdlgOpen.FileName = "";
 			ofdlgOpen.ShowDialog();
 
 			// Get the name of the file to save what user has typed
@@ -574,13 +584,15 @@ namespace xICEUI
 
 								txtFilePassword.Text = sEncryptPassword;
 							}
+							reg.Close();
 		
 							txtFilePassword.Focus();
 						}
 					}
 				}
-				catch (System.Exception)
+				catch (System.Exception Excep)
 				{
+					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 		}
@@ -591,6 +603,7 @@ namespace xICEUI
 			ofdlgOpen.Filter = "Encrypted Files (*.xfi)|*.xfi";
 
 			// Display OpenFileDialog by calling ShowDialog method 
+			ofdlgOpen.FileName = "";
 			ofdlgOpen.ShowDialog();
 
 			// Get the name of the file to save what user has typed
@@ -641,13 +654,15 @@ namespace xICEUI
 
 								txtUnlockFilePassword.Text = sDecryptPassword;
 							}
+							reg.Close();
 
 							txtUnlockFilePassword.Focus();
 						}
 					}
 				}
-				catch (System.Exception)
+				catch (System.Exception Excep)
 				{
+					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 		}
@@ -703,6 +718,7 @@ namespace xICEUI
 				// Clear string from memory
 				sEncryptPassword = "";
 			}
+			reg.Close();
 		}
 
 		/// <summary>
@@ -745,6 +761,7 @@ namespace xICEUI
 				// Set password box
 				txtUnlockEmailPassword.Text = sDecryptPassword;
 			}
+			reg.Close();
 		}
 
 		private void menuItem3_Click(object sender, System.EventArgs e)
@@ -757,6 +774,7 @@ namespace xICEUI
 		private void mnuFileSecureFolder_Click(object sender, System.EventArgs e)
 		{
 			// Display folder browser by calling ShowDialog method 
+			fbdlgOpen.SelectedPath = "";
 			fbdlgOpen.ShowDialog();
 
 			// Get the name of the file to save what user has typed
@@ -805,13 +823,15 @@ namespace xICEUI
 
 								txtSecureFolderPassword.Text = sEncryptPassword;
 							}
+							reg.Close();
 		
 							txtSecureFolderPassword.Focus();
 						}
 					}
 				}
-				catch (System.Exception)
+				catch (System.Exception Excep)
 				{
+					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}	
 		}
@@ -822,6 +842,7 @@ namespace xICEUI
 			ofdlgOpen.Filter = "Encrypted Folders (*.xfl)|*.xfl|All Files (*.*)|*.*";
 
 			// Display OpenFileDialog by calling ShowDialog method 
+			ofdlgOpen.FileName = "";
 			ofdlgOpen.ShowDialog();
 
 			// Get the name of the file to save what user has typed
@@ -875,13 +896,15 @@ namespace xICEUI
 
 								txtUnlockFolderPassword.Text = sDecryptPassword;
 							}
+							reg.Close();
 
 							txtUnlockFolderPassword.Focus();
 						}
 					}
 				}
-				catch (System.Exception)
+				catch (System.Exception Excep)
 				{
+					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 		}

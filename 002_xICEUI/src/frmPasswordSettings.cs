@@ -265,6 +265,7 @@ namespace xICEUI
 				txtDecryptPassword.Text = decryptvalue;
 				txtDecryptConfirm.Text = decryptvalue;
 			}
+			myRegKey.Close();
 		}
 
 		private void cmdOK_Click(object sender, System.EventArgs e)
@@ -292,6 +293,7 @@ namespace xICEUI
 				myRegKey.SetValue("PasswordSetup","true");
 				this.Dispose();
 			}
+			myRegKey.Close();
 		}
 
 		private void cmdCancel_Click(object sender, System.EventArgs e)
