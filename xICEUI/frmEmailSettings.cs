@@ -12,7 +12,7 @@ namespace xICEUI
 	{
 		private System.Windows.Forms.Button cmdCancel;
 		private System.Windows.Forms.Button cmdOK;
-		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.GroupBox fraEmailAccount;
 		private System.Windows.Forms.TextBox txtName;
 		private System.Windows.Forms.TextBox txtEmail;
 		private System.Windows.Forms.TextBox txtUserName;
@@ -60,7 +60,7 @@ namespace xICEUI
 		{
 			this.cmdCancel = new System.Windows.Forms.Button();
 			this.cmdOK = new System.Windows.Forms.Button();
-			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.fraEmailAccount = new System.Windows.Forms.GroupBox();
 			this.txtName = new System.Windows.Forms.TextBox();
 			this.txtEmail = new System.Windows.Forms.TextBox();
 			this.txtUserName = new System.Windows.Forms.TextBox();
@@ -71,7 +71,7 @@ namespace xICEUI
 			this.lblUserName = new System.Windows.Forms.Label();
 			this.lblPassword = new System.Windows.Forms.Label();
 			this.lblOutgoingServer = new System.Windows.Forms.Label();
-			this.groupBox1.SuspendLayout();
+			this.fraEmailAccount.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// cmdCancel
@@ -95,24 +95,24 @@ namespace xICEUI
 			this.cmdOK.Text = "OK";
 			this.cmdOK.Click += new System.EventHandler(this.cmdOK_Click);
 			// 
-			// groupBox1
+			// fraEmailAccount
 			// 
-			this.groupBox1.Controls.Add(this.txtName);
-			this.groupBox1.Controls.Add(this.txtEmail);
-			this.groupBox1.Controls.Add(this.txtUserName);
-			this.groupBox1.Controls.Add(this.txtPassword);
-			this.groupBox1.Controls.Add(this.txtOutgoingServer);
-			this.groupBox1.Controls.Add(this.lblName);
-			this.groupBox1.Controls.Add(this.lblEmail);
-			this.groupBox1.Controls.Add(this.lblUserName);
-			this.groupBox1.Controls.Add(this.lblPassword);
-			this.groupBox1.Controls.Add(this.lblOutgoingServer);
-			this.groupBox1.Location = new System.Drawing.Point(8, 8);
-			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(360, 176);
-			this.groupBox1.TabIndex = 8;
-			this.groupBox1.TabStop = false;
-			this.groupBox1.Text = "Email Account";
+			this.fraEmailAccount.Controls.Add(this.txtName);
+			this.fraEmailAccount.Controls.Add(this.txtEmail);
+			this.fraEmailAccount.Controls.Add(this.txtUserName);
+			this.fraEmailAccount.Controls.Add(this.txtPassword);
+			this.fraEmailAccount.Controls.Add(this.txtOutgoingServer);
+			this.fraEmailAccount.Controls.Add(this.lblName);
+			this.fraEmailAccount.Controls.Add(this.lblEmail);
+			this.fraEmailAccount.Controls.Add(this.lblUserName);
+			this.fraEmailAccount.Controls.Add(this.lblPassword);
+			this.fraEmailAccount.Controls.Add(this.lblOutgoingServer);
+			this.fraEmailAccount.Location = new System.Drawing.Point(8, 8);
+			this.fraEmailAccount.Name = "fraEmailAccount";
+			this.fraEmailAccount.Size = new System.Drawing.Size(360, 176);
+			this.fraEmailAccount.TabIndex = 8;
+			this.fraEmailAccount.TabStop = false;
+			this.fraEmailAccount.Text = "Email Account";
 			// 
 			// txtName
 			// 
@@ -201,7 +201,7 @@ namespace xICEUI
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
 			this.CancelButton = this.cmdCancel;
 			this.ClientSize = new System.Drawing.Size(378, 224);
-			this.Controls.Add(this.groupBox1);
+			this.Controls.Add(this.fraEmailAccount);
 			this.Controls.Add(this.cmdOK);
 			this.Controls.Add(this.cmdCancel);
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -211,7 +211,7 @@ namespace xICEUI
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Email Settings";
 			this.Load += new System.EventHandler(this.frmEmailSettings_Load);
-			this.groupBox1.ResumeLayout(false);
+			this.fraEmailAccount.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 		#endregion

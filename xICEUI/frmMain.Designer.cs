@@ -31,25 +31,25 @@ namespace xICEUI
             this.mnuMain = new System.Windows.Forms.MainMenu();
             this.mnuFile = new System.Windows.Forms.MenuItem();
             this.mnuFileOpen = new System.Windows.Forms.MenuItem();
-            this.menuItem12 = new System.Windows.Forms.MenuItem();
+            this.mnuFileSeparator1 = new System.Windows.Forms.MenuItem();
             this.mnuFileSecureFile = new System.Windows.Forms.MenuItem();
             this.mnuFileUnlockSecureFile = new System.Windows.Forms.MenuItem();
-            this.menuItem4 = new System.Windows.Forms.MenuItem();
+            this.mnuFileSeparator2 = new System.Windows.Forms.MenuItem();
             this.mnuFileSecureFolder = new System.Windows.Forms.MenuItem();
             this.mnuUnlockSecureFolder = new System.Windows.Forms.MenuItem();
-            this.menuItem8 = new System.Windows.Forms.MenuItem();
+            this.mnuFileSeparator3 = new System.Windows.Forms.MenuItem();
             this.mnuSendSecureEmail = new System.Windows.Forms.MenuItem();
             this.mnuUnlockSecureEmail = new System.Windows.Forms.MenuItem();
-            this.menuItem10 = new System.Windows.Forms.MenuItem();
+            this.mnuFileSeparator4 = new System.Windows.Forms.MenuItem();
             this.mnuFileExit = new System.Windows.Forms.MenuItem();
             this.mnuOptions = new System.Windows.Forms.MenuItem();
             this.mnuOptionsEmailSettings = new System.Windows.Forms.MenuItem();
             this.mnuOptionsPasswordSettings = new System.Windows.Forms.MenuItem();
             this.mnuHelp = new System.Windows.Forms.MenuItem();
             this.mnuHelpTopics = new System.Windows.Forms.MenuItem();
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
+            this.mnuHelpSeparator1 = new System.Windows.Forms.MenuItem();
             this.mnuHelpCheckforUpdates = new System.Windows.Forms.MenuItem();
-            this.menuItem2 = new System.Windows.Forms.MenuItem();
+            this.mnuHelpSeparator2 = new System.Windows.Forms.MenuItem();
             this.mnuHelpAbout = new System.Windows.Forms.MenuItem();
             this.pnlOptions = new System.Windows.Forms.Panel();
             this.picStretch = new System.Windows.Forms.PictureBox();
@@ -93,9 +93,9 @@ namespace xICEUI
             this.lstAttachments = new System.Windows.Forms.ListBox();
             this.txtMessage = new System.Windows.Forms.TextBox();
             this.txtSubject = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblSubject = new System.Windows.Forms.Label();
             this.txtBCC = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblBCC = new System.Windows.Forms.Label();
             this.txtCC = new System.Windows.Forms.TextBox();
             this.lblCC = new System.Windows.Forms.Label();
             this.cmdConfigureEmail = new System.Windows.Forms.Button();
@@ -201,16 +201,16 @@ namespace xICEUI
             this.mnuFile.Index = 0;
             this.mnuFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.mnuFileOpen,
-            this.menuItem12,
+            this.mnuFileSeparator1,
             this.mnuFileSecureFile,
             this.mnuFileUnlockSecureFile,
-            this.menuItem4,
+            this.mnuFileSeparator2,
             this.mnuFileSecureFolder,
             this.mnuUnlockSecureFolder,
-            this.menuItem8,
+            this.mnuFileSeparator3,
             this.mnuSendSecureEmail,
             this.mnuUnlockSecureEmail,
-            this.menuItem10,
+            this.mnuFileSeparator4,
             this.mnuFileExit});
             this.mnuFile.Text = "&File";
             this.mnuFile.Click += new System.EventHandler(this.mnuFile_Click);
@@ -222,10 +222,10 @@ namespace xICEUI
             this.mnuFileOpen.Text = "Open...";
             this.mnuFileOpen.Click += new System.EventHandler(this.mnuFileOpen_Click);
             // 
-            // menuItem12
+            // mnuFileSeparator1
             // 
-            this.menuItem12.Index = 1;
-            this.menuItem12.Text = "-";
+            this.mnuFileSeparator1.Index = 1;
+            this.mnuFileSeparator1.Text = "-";
             // 
             // mnuFileSecureFile
             // 
@@ -239,10 +239,10 @@ namespace xICEUI
             this.mnuFileUnlockSecureFile.Text = "Unlock Secure File...";
             this.mnuFileUnlockSecureFile.Click += new System.EventHandler(this.mnuFileUnlockSecureFile_Click);
             // 
-            // menuItem4
+            // mnuFileSeparator2
             // 
-            this.menuItem4.Index = 4;
-            this.menuItem4.Text = "-";
+            this.mnuFileSeparator2.Index = 4;
+            this.mnuFileSeparator2.Text = "-";
             // 
             // mnuFileSecureFolder
             // 
@@ -256,10 +256,10 @@ namespace xICEUI
             this.mnuUnlockSecureFolder.Text = "Unlock Secure Folder...";
             this.mnuUnlockSecureFolder.Click += new System.EventHandler(this.mnuUnlockSecureFolder_Click);
             // 
-            // menuItem8
+            // mnuFileSeparator3
             // 
-            this.menuItem8.Index = 7;
-            this.menuItem8.Text = "-";
+            this.mnuFileSeparator3.Index = 7;
+            this.mnuFileSeparator3.Text = "-";
             // 
             // mnuSendSecureEmail
             // 
@@ -273,10 +273,10 @@ namespace xICEUI
             this.mnuUnlockSecureEmail.Text = "Unlock Secure Email";
             this.mnuUnlockSecureEmail.Click += new System.EventHandler(this.mnuUnlockSecureEmail_Click);
             // 
-            // menuItem10
+            // mnuFileSeparator4
             // 
-            this.menuItem10.Index = 10;
-            this.menuItem10.Text = "-";
+            this.mnuFileSeparator4.Index = 10;
+            this.mnuFileSeparator4.Text = "-";
             // 
             // mnuFileExit
             // 
@@ -310,9 +310,9 @@ namespace xICEUI
             this.mnuHelp.Index = 2;
             this.mnuHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.mnuHelpTopics,
-            this.menuItem1,
+            this.mnuHelpSeparator1,
             this.mnuHelpCheckforUpdates,
-            this.menuItem2,
+            this.mnuHelpSeparator2,
             this.mnuHelpAbout});
             this.mnuHelp.Text = "&Help";
             // 
@@ -323,21 +323,21 @@ namespace xICEUI
             this.mnuHelpTopics.Text = "Help Topics...";
             this.mnuHelpTopics.Click += new System.EventHandler(this.mnuHelpTopics_Click);
             // 
-            // menuItem1
+            // mnuHelpSeparator1
             // 
-            this.menuItem1.Index = 1;
-            this.menuItem1.Text = "-";
+            this.mnuHelpSeparator1.Index = 1;
+            this.mnuHelpSeparator1.Text = "-";
             // 
             // mnuHelpCheckforUpdates
             // 
             this.mnuHelpCheckforUpdates.Index = 2;
             this.mnuHelpCheckforUpdates.Text = "Check for Updates...";
-            this.mnuHelpCheckforUpdates.Click += new System.EventHandler(this.menuItem3_Click);
+            this.mnuHelpCheckforUpdates.Click += new System.EventHandler(this.mnuHelpCheckforUpdates_Click);
             // 
-            // menuItem2
+            // mnuHelpSeparator2
             // 
-            this.menuItem2.Index = 3;
-            this.menuItem2.Text = "-";
+            this.mnuHelpSeparator2.Index = 3;
+            this.mnuHelpSeparator2.Text = "-";
             // 
             // mnuHelpAbout
             // 
@@ -733,9 +733,9 @@ namespace xICEUI
             this.pnlSendSecureMail.Controls.Add(this.lstAttachments);
             this.pnlSendSecureMail.Controls.Add(this.txtMessage);
             this.pnlSendSecureMail.Controls.Add(this.txtSubject);
-            this.pnlSendSecureMail.Controls.Add(this.label2);
+            this.pnlSendSecureMail.Controls.Add(this.lblSubject);
             this.pnlSendSecureMail.Controls.Add(this.txtBCC);
-            this.pnlSendSecureMail.Controls.Add(this.label1);
+            this.pnlSendSecureMail.Controls.Add(this.lblBCC);
             this.pnlSendSecureMail.Controls.Add(this.txtCC);
             this.pnlSendSecureMail.Controls.Add(this.lblCC);
             this.pnlSendSecureMail.Controls.Add(this.cmdConfigureEmail);
@@ -848,14 +848,14 @@ namespace xICEUI
             this.txtSubject.TabIndex = 3;
             this.txtSubject.Text = "";
             // 
-            // label2
+            // lblSubject
             // 
-            this.label2.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.label2.Location = new System.Drawing.Point(8, 108);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(48, 16);
-            this.label2.TabIndex = 8;
-            this.label2.Text = "Subject:";
+            this.lblSubject.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.lblSubject.Location = new System.Drawing.Point(8, 108);
+            this.lblSubject.Name = "lblSubject";
+            this.lblSubject.Size = new System.Drawing.Size(48, 16);
+            this.lblSubject.TabIndex = 8;
+            this.lblSubject.Text = "Subject:";
             // 
             // txtBCC
             // 
@@ -867,14 +867,14 @@ namespace xICEUI
             this.txtBCC.TabIndex = 2;
             this.txtBCC.Text = "";
             // 
-            // label1
+            // lblBCC
             // 
-            this.label1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.label1.Location = new System.Drawing.Point(8, 76);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(48, 16);
-            this.label1.TabIndex = 6;
-            this.label1.Text = "BCC:";
+            this.lblBCC.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.lblBCC.Location = new System.Drawing.Point(8, 76);
+            this.lblBCC.Name = "lblBCC";
+            this.lblBCC.Size = new System.Drawing.Size(48, 16);
+            this.lblBCC.TabIndex = 6;
+            this.lblBCC.Text = "BCC:";
             // 
             // txtCC
             // 
@@ -1340,7 +1340,7 @@ namespace xICEUI
             this.pnlTasks.Name = "pnlTasks";
             this.pnlTasks.Size = new System.Drawing.Size(190, 454);
             this.pnlTasks.TabIndex = 7;
-            this.pnlTasks.Load += new System.EventHandler(this.xPanderList1_Load);
+            this.pnlTasks.Load += new System.EventHandler(this.pnlTasks_Load);
             // 
             // fraHelp
             // 
@@ -1459,7 +1459,7 @@ namespace xICEUI
             this.pbUnlockSecureEmail.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.pbUnlockSecureEmail.TabIndex = 6;
             this.pbUnlockSecureEmail.TabStop = false;
-            this.pbUnlockSecureEmail.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.pbUnlockSecureEmail.Click += new System.EventHandler(this.pbUnlockSecureEmail_Click);
             // 
             // lnkSendSecureMail
             // 
@@ -1575,7 +1575,7 @@ namespace xICEUI
             this.fraFile.TabIndex = 4;
             this.fraFile.TabStop = false;
             this.fraFile.Text = "Files";
-            this.fraFile.Enter += new System.EventHandler(this.groupBox1_Enter);
+            this.fraFile.Enter += new System.EventHandler(this.fraFile_Enter);
             // 
             // lnkUnlockFile
             // 
@@ -1589,7 +1589,7 @@ namespace xICEUI
             this.lnkUnlockFile.TabStop = true;
             this.lnkUnlockFile.Text = "Unlock Secure File";
             this.lnkUnlockFile.VisitedLinkColor = System.Drawing.Color.Red;
-            this.lnkUnlockFile.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkDecryptFile_LinkClicked);
+            this.lnkUnlockFile.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkUnlockFile_LinkClicked);
             // 
             // pbUnlockFile
             // 
@@ -1617,7 +1617,7 @@ namespace xICEUI
             this.lnkSecureFile.TabStop = true;
             this.lnkSecureFile.Text = "Secure File";
             this.lnkSecureFile.VisitedLinkColor = System.Drawing.Color.Red;
-            this.lnkSecureFile.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkEncryptFile_LinkClicked);
+            this.lnkSecureFile.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkSecureFile_LinkClicked);
             // 
             // pbSecureFile
             // 

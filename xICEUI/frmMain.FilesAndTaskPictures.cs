@@ -236,7 +236,7 @@ namespace xICEUI
 			objKey.Close();
 		}
 
-		private void pictureBox1_Click(object sender, System.EventArgs e)
+		private void pbUnlockSecureEmail_Click(object sender, System.EventArgs e)
 		{
 			fraMain.Text = lnkUnlockSecureMail.Text; 
 			txtUnlockEmailMessage.Text = "";
@@ -272,12 +272,12 @@ namespace xICEUI
 		}
 		#endregion
 
-		private void xPanderList1_Load(object sender, System.EventArgs e)
+		private void pnlTasks_Load(object sender, System.EventArgs e)
 		{
 		
 		}
 
-		private void groupBox1_Enter(object sender, System.EventArgs e)
+		private void fraFile_Enter(object sender, System.EventArgs e)
 		{
 		
 		}

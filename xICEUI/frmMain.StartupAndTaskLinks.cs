@@ -325,17 +325,7 @@ namespace xICEUI
 
 		}
 
-		private void tabMain_SelectedIndexChanged(object sender, System.EventArgs e)
-		{
-
-		}
-
 		private void sbMain_PanelClick(object sender, System.Windows.Forms.StatusBarPanelClickEventArgs e)
-		{
-
-		}
-
-		private void tbpFile_Click(object sender, System.EventArgs e)
 		{
 
 		}
@@ -358,7 +348,7 @@ namespace xICEUI
 			pnlOptions.Width = this.Width - pnlOptions.Left - spMain.Width;
 		}
 
-		private void lnkEncryptFile_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void lnkSecureFile_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			fraMain.Text = lnkSecureFile.Text;
 			ofdlgOpen.FileName = "";
@@ -392,7 +382,7 @@ namespace xICEUI
 			rk1.Close();
 		}
 
-		private void lnkDecryptFile_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void lnkUnlockFile_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			fraMain.Text = lnkUnlockFile.Text;
 			ofdlgOpen.FileName = "";

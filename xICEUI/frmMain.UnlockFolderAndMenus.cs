@@ -764,7 +764,7 @@ namespace xICEUI
 			reg.Close();
 		}
 
-		private void menuItem3_Click(object sender, System.EventArgs e)
+		private void mnuHelpCheckforUpdates_Click(object sender, System.EventArgs e)
 		{
 			// The running application version is appended to the update page's query string.
 			System.Diagnostics.Process.Start("http://www.product-site.example/updates.asp?ver=" + Application.ProductVersion);

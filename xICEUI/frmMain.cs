@@ -101,8 +101,8 @@ namespace xICEUI
     private System.Windows.Forms.TextBox txtCC;
     private System.Windows.Forms.Label lblCC;
     private System.Windows.Forms.TextBox txtBCC;
-    private System.Windows.Forms.Label label1;
-    private System.Windows.Forms.Label label2;
+    private System.Windows.Forms.Label lblBCC;
+    private System.Windows.Forms.Label lblSubject;
     private System.Windows.Forms.TextBox txtMessage;
     private System.Windows.Forms.TextBox txtSubject;
     private System.Windows.Forms.ListBox lstAttachments;
@@ -213,19 +213,19 @@ namespace xICEUI
 		private System.Windows.Forms.MenuItem mnuOptionsEmailSettings;
 		private System.Windows.Forms.MenuItem mnuOptionsPasswordSettings;
     private System.Windows.Forms.MenuItem mnuHelpTopics;
-    private System.Windows.Forms.MenuItem menuItem1;
-    private System.Windows.Forms.MenuItem menuItem4;
+    private System.Windows.Forms.MenuItem mnuHelpSeparator1;
+    private System.Windows.Forms.MenuItem mnuFileSeparator2;
     private System.Windows.Forms.MenuItem mnuFileSecureFile;
     private System.Windows.Forms.MenuItem mnuFileUnlockSecureFile;
     private System.Windows.Forms.MenuItem mnuFileSecureFolder;
     private System.Windows.Forms.MenuItem mnuUnlockSecureFolder;
     private System.Windows.Forms.MenuItem mnuSendSecureEmail;
-    private System.Windows.Forms.MenuItem menuItem8;
+    private System.Windows.Forms.MenuItem mnuFileSeparator3;
     private System.Windows.Forms.MenuItem mnuUnlockSecureEmail;
-    private System.Windows.Forms.MenuItem menuItem10;
+    private System.Windows.Forms.MenuItem mnuFileSeparator4;
     private System.Windows.Forms.MenuItem mnuFileOpen;
-    private System.Windows.Forms.MenuItem menuItem12;
-    private System.Windows.Forms.MenuItem menuItem2;
+    private System.Windows.Forms.MenuItem mnuFileSeparator1;
+    private System.Windows.Forms.MenuItem mnuHelpSeparator2;
 		private System.Windows.Forms.MenuItem mnuHelpCheckforUpdates;
     #endregion
   }

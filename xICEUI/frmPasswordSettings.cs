@@ -12,7 +12,7 @@ namespace xICEUI
 	{
 		private System.Windows.Forms.Button cmdCancel;
 		private System.Windows.Forms.Button cmdOK;
-		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.GroupBox fraDefaultPasswords;
 		private System.Windows.Forms.TextBox txtDecryptConfirm;
 		private System.Windows.Forms.TextBox txtDecryptPassword;
 		private System.Windows.Forms.Label lblDecryptConfirm;
@@ -61,7 +61,7 @@ namespace xICEUI
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmPasswordSettings));
 			this.cmdCancel = new System.Windows.Forms.Button();
 			this.cmdOK = new System.Windows.Forms.Button();
-			this.groupBox1 = new System.Windows.Forms.GroupBox();
+			this.fraDefaultPasswords = new System.Windows.Forms.GroupBox();
 			this.txtDecryptConfirm = new System.Windows.Forms.TextBox();
 			this.txtDecryptPassword = new System.Windows.Forms.TextBox();
 			this.lblDecryptConfirm = new System.Windows.Forms.Label();
@@ -72,7 +72,7 @@ namespace xICEUI
 			this.lblEncryptConfirm = new System.Windows.Forms.Label();
 			this.lblEncryptPassword = new System.Windows.Forms.Label();
 			this.lblDefaultEncryptPassword = new System.Windows.Forms.Label();
-			this.groupBox1.SuspendLayout();
+			this.fraDefaultPasswords.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// cmdCancel
@@ -97,23 +97,23 @@ namespace xICEUI
 			this.cmdOK.Text = "OK";
 			this.cmdOK.Click += new System.EventHandler(this.cmdOK_Click);
 			// 
-			// groupBox1
+			// fraDefaultPasswords
 			// 
-			this.groupBox1.Controls.Add(this.txtDecryptConfirm);
-			this.groupBox1.Controls.Add(this.txtDecryptPassword);
-			this.groupBox1.Controls.Add(this.lblDecryptConfirm);
-			this.groupBox1.Controls.Add(this.lblDecryptPassword);
-			this.groupBox1.Controls.Add(this.lblDefaultDecryptPassword);
-			this.groupBox1.Controls.Add(this.txtEncryptConfirm);
-			this.groupBox1.Controls.Add(this.txtEncryptPassword);
-			this.groupBox1.Controls.Add(this.lblEncryptConfirm);
-			this.groupBox1.Controls.Add(this.lblEncryptPassword);
-			this.groupBox1.Controls.Add(this.lblDefaultEncryptPassword);
-			this.groupBox1.Location = new System.Drawing.Point(8, 8);
-			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new System.Drawing.Size(360, 200);
-			this.groupBox1.TabIndex = 7;
-			this.groupBox1.TabStop = false;
+			this.fraDefaultPasswords.Controls.Add(this.txtDecryptConfirm);
+			this.fraDefaultPasswords.Controls.Add(this.txtDecryptPassword);
+			this.fraDefaultPasswords.Controls.Add(this.lblDecryptConfirm);
+			this.fraDefaultPasswords.Controls.Add(this.lblDecryptPassword);
+			this.fraDefaultPasswords.Controls.Add(this.lblDefaultDecryptPassword);
+			this.fraDefaultPasswords.Controls.Add(this.txtEncryptConfirm);
+			this.fraDefaultPasswords.Controls.Add(this.txtEncryptPassword);
+			this.fraDefaultPasswords.Controls.Add(this.lblEncryptConfirm);
+			this.fraDefaultPasswords.Controls.Add(this.lblEncryptPassword);
+			this.fraDefaultPasswords.Controls.Add(this.lblDefaultEncryptPassword);
+			this.fraDefaultPasswords.Location = new System.Drawing.Point(8, 8);
+			this.fraDefaultPasswords.Name = "fraDefaultPasswords";
+			this.fraDefaultPasswords.Size = new System.Drawing.Size(360, 200);
+			this.fraDefaultPasswords.TabIndex = 7;
+			this.fraDefaultPasswords.TabStop = false;
 			// 
 			// txtDecryptConfirm
 			// 
@@ -219,7 +219,7 @@ namespace xICEUI
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 14);
 			this.ClientSize = new System.Drawing.Size(378, 248);
-			this.Controls.Add(this.groupBox1);
+			this.Controls.Add(this.fraDefaultPasswords);
 			this.Controls.Add(this.cmdOK);
 			this.Controls.Add(this.cmdCancel);
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -230,14 +230,10 @@ namespace xICEUI
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Default Password Settings";
 			this.Load += new System.EventHandler(this.frmPasswordSettings_Load);
-			this.groupBox1.ResumeLayout(false);
+			this.fraDefaultPasswords.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
 		#endregion
-		private void lblEmailAddress_Click(object sender, System.EventArgs e)
-		{
-		}
-
 		private void frmPasswordSettings_Load(object sender, System.EventArgs e)
 		{
 			RegistryKey myRegKey;
