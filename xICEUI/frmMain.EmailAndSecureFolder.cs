@@ -59,7 +59,7 @@ namespace xICEUI
             clsXICEClass clsxICE = new clsXICEClass();
             string strPassword;
 
-            strPassword = txtSendEmailPassword.Text.ToString();
+            strPassword = txtSendEmailPassword.Text;
 
             // An empty password shows 0 bits without calling GetStrength.
             if (strPassword.Length == 0)
@@ -90,7 +90,7 @@ namespace xICEUI
             ofdlgOpen.ShowDialog();
 
             if(ofdlgOpen.FileName.Length != 0)
-                lstAttachments.Items.Add(ofdlgOpen.FileName.ToString());
+                lstAttachments.Items.Add(ofdlgOpen.FileName);
         }
 
         private void cmdRemoveAttachment_Click(object sender, System.EventArgs e)
@@ -102,8 +102,7 @@ namespace xICEUI
 
         private void cmdConfigureEmail_Click(object sender, System.EventArgs e)
         {
-            frmEmailSettings frmEmailSettings = new frmEmailSettings();
-            frmEmailSettings.ShowDialog();
+            new frmEmailSettings().ShowDialog();
         }
 
         /// <summary>
@@ -166,8 +165,7 @@ namespace xICEUI
                     if (MessageBox.Show(this, "Your email account hasn't been configured yet,\n would you like to configure it now?", 
                         "Configure Email", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        frmEmailSettings frmEmailSettings = new frmEmailSettings();
-                        frmEmailSettings.ShowDialog();
+                        new frmEmailSettings().ShowDialog();
                     }
                     myKeyXICE.Close();
                     return;
@@ -175,7 +173,7 @@ namespace xICEUI
                 myKeyXICE.Close();
 
                 clsXICEClass clsxICE = new clsXICEClass();
-                string strTempMessageBody, strTempUsername, strTempEmail, strTempName, strTempPassword, strTempServer;
+                string strTempUsername, strTempEmail, strTempName, strTempPassword, strTempServer;
                 
                 int err;
 
@@ -183,7 +181,7 @@ namespace xICEUI
                 // restore the default cursor itself.
                 Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                if (txtSendEmailPassword.Text.ToString() == "")
+                if (txtSendEmailPassword.Text == "")
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show(this, "A password must be specified.", "Warning", 
@@ -202,7 +200,7 @@ namespace xICEUI
                     return;
                 }
 
-                if (txtTo.Text.ToString() == "")
+                if (txtTo.Text == "")
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show(this, "A recipient must be specified.", "Warning", 
@@ -211,7 +209,7 @@ namespace xICEUI
                     return;
                 }
 
-                if (txtMessage.Text.ToString() == "")
+                if (txtMessage.Text == "")
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show(this, "You must type a message.", "Warning", 
@@ -223,8 +221,8 @@ namespace xICEUI
                 if (lstAttachments.Items.Count != 0)
                 {
                     string strTempPath;
-                    string strSrcFile, strSrcFileTemp, strDestFile;
-                    FileInfo oInFileInfo, oQuickFileInfo;
+                    string strSrcFile, strSrcFileTemp;
+                    FileInfo oInFileInfo;
 
                     sbMain.Text = "Encrypting attachments...";
 
@@ -259,7 +257,7 @@ namespace xICEUI
 
                         sbMain.Text = strFile + ": Securing file...";
 
-                        err = clsxICE.FastEncryptFile(strFile, txtSendEmailPassword.Text.ToString(),
+                        err = clsxICE.FastEncryptFile(strFile, txtSendEmailPassword.Text,
                             strSrcFile, true);
                         
                         // The engine returns 1 on success. Any other value stops the whole send,
@@ -295,15 +293,13 @@ namespace xICEUI
                 strTempEmail = myKeyXICE_Account.GetValue("Email").ToString();
                 strTempUsername = myKeyXICE_Account.GetValue("UserName").ToString();
 
-                string strTempDecrypted = "";
                 // The stored SMTP password is kept with the current user's data protection.
-                strTempDecrypted = frmEmailSettings.UnprotectPassword(myKeyXICE_Account.GetValue("Password").ToString());
-                strTempPassword = strTempDecrypted;
+                strTempPassword = frmEmailSettings.UnprotectPassword(myKeyXICE_Account.GetValue("Password").ToString());
                 strTempServer = myKeyXICE_Account.GetValue("OutgoingServer").ToString();                
                 myKeyXICE_Account.Close();
 
                 sbMain.Text = "Secure Message Body: Operation in progress...";
-                err = clsxICE.EncryptText(txtMessage.Text.ToString(), txtSendEmailPassword.Text.ToString(), ref strTempMessage);
+                err = clsxICE.EncryptText(txtMessage.Text, txtSendEmailPassword.Text, ref strTempMessage);
 
                 // A failure here removes the encrypted attachments and their temp folders.
                 if (err != 1)
@@ -322,8 +318,7 @@ namespace xICEUI
 
                 for (int X = 0; X < aTemp_Attachments.Count; X++)
                 {
-                    object obj = aTemp_Attachments[X];
-                    clsFileWrapper.Add(obj.ToString());
+                    clsFileWrapper.Add(aTemp_Attachments[X].ToString());
                 }
 
                 // Set to 1 before sending and tested after SendEmail. Any other value at that
@@ -341,7 +336,7 @@ namespace xICEUI
                 strTempMessage = AddReturns(strTempMessage);
 
                 strTempMessage = "This message was secured using xICE\nUse the link below to unlock this message:\n"+
-                    "http://www.unlock-service.example/unscramble.asp?email=" + strTempEmail + "&recipient=" + txtTo.Text.ToString()
+                    "http://www.unlock-service.example/unscramble.asp?email=" + strTempEmail + "&recipient=" + txtTo.Text
                     +"\n\nSecure Message:\n--------------------------------------------------\n" + strTempMessage
                     +"\n--------------------------------------------------\n\nhttp://www.privacy-product.example\nYour online eMail privacy solution.";
 
@@ -349,10 +344,10 @@ namespace xICEUI
                 blat.Password = strTempPassword;
                 blat.Username = strTempUsername;
                 blat.Server = strTempServer;                
-                blat.SendTo = txtTo.Text.ToString();
-                blat.CC = txtCC.Text.ToString();
-                blat.BCC = txtBCC.Text.ToString();
-                blat.MessageSubject = txtSubject.Text.ToString();
+                blat.SendTo = txtTo.Text;
+                blat.CC = txtCC.Text;
+                blat.BCC = txtBCC.Text;
+                blat.MessageSubject = txtSubject.Text;
 
                 sbMain.Text = "Message: Sending message...";
                 blat.SendEmail();
@@ -388,7 +383,7 @@ namespace xICEUI
             {
                 Cursor = Cursors.Default;
 
-                MessageBox.Show(this, ex.Message.ToString(), "Error", 
+                MessageBox.Show(this, ex.Message, "Error", 
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -407,7 +402,7 @@ namespace xICEUI
                 // exceptions.
                 Cursor = Cursors.WaitCursor;
 
-                if (txtUnlockEmailMessage.Text.ToString() == "")
+                if (txtUnlockEmailMessage.Text == "")
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show(this, "You must provide a secure message.", "Warning",
@@ -416,7 +411,7 @@ namespace xICEUI
                     return;
                 }
 
-                if (txtUnlockEmailPassword.Text.ToString() == "")
+                if (txtUnlockEmailPassword.Text == "")
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show(this, "You must specify a password.", "Warning",
@@ -428,7 +423,7 @@ namespace xICEUI
                 sbMain.Text = "Message Body: Unlocking message body...";
                 // Padding is stripped before decrypting so that line breaks and dashes from the
                 // mailed layout are not fed to the engine.
-                int err = clsxICE.DecryptText(RemovePadding(txtUnlockEmailMessage.Text.ToString()), txtUnlockEmailPassword.Text.ToString(), ref strTempMessage);
+                int err = clsxICE.DecryptText(RemovePadding(txtUnlockEmailMessage.Text), txtUnlockEmailPassword.Text, ref strTempMessage);
 
                 if (err != 1)
                 {
@@ -437,7 +432,7 @@ namespace xICEUI
 
                     // The engine reports a wrong password as error 65102. That case gets its own
                     // prompt and puts the focus back on the password box for retyping.
-                    if (clsxICE.LastErrNum.ToString() == "65102")
+                    if (clsxICE.LastErrNum == clsXICEClass.ERR_WRONG_PASSWORD)
                     {
                         MessageBox.Show(this, "Wrong Password", "Warning",
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -462,7 +457,7 @@ namespace xICEUI
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                MessageBox.Show(this, ex.Message.ToString(), "Error",
+                MessageBox.Show(this, ex.Message, "Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 		}
@@ -471,7 +466,7 @@ namespace xICEUI
         private void txtUnlockEmailPassword_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Enter in the password box runs the same handler as the Unlock button.
-            if (e.KeyChar.ToString() == "\r".ToString())
+            if (e.KeyChar == '\r')
             {
                 cmdUnlockEmail_Click(cmdUnlockEmail, new System.EventArgs());
             }
@@ -575,7 +570,7 @@ namespace xICEUI
             clsXICEClass clsxICE = new clsXICEClass();
             string strPassword;
 
-            strPassword = txtSecureFolderPassword.Text.ToString();
+            strPassword = txtSecureFolderPassword.Text;
 
             if (strPassword.Length == 0)
             {
@@ -595,7 +590,7 @@ namespace xICEUI
         private void txtSecureFolderPassword_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             // Enter runs the same handler as the Secure button.
-            if (e.KeyChar.ToString() == "\r".ToString())
+            if (e.KeyChar == '\r')
             {
                 cmdSecureFolder_Click(cmdSecureFolder, new System.EventArgs());
             }
@@ -611,7 +606,7 @@ namespace xICEUI
                 clsFoldersClass clsFolderxICE = new clsFoldersClass();
                 clsXICEClass clsxICE = new clsXICEClass();
 
-                if (txtSecureFolderPassword.Text.ToString() == "")
+                if (txtSecureFolderPassword.Text == "")
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show(this, "You must specify a password.", "Warning",
@@ -619,7 +614,7 @@ namespace xICEUI
                     sbMain.Text = "Status";
                     return;
                 }
-                if (txtSecureFolderSource.Text.ToString() == "")
+                if (txtSecureFolderSource.Text == "")
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show(this, "You must specify a source folder.", "Warning",
@@ -627,7 +622,7 @@ namespace xICEUI
                     sbMain.Text = "Status";
                     return;
                 }
-                if (txtSecureFolderDestination.Text.ToString() == "")
+                if (txtSecureFolderDestination.Text == "")
                 {
                     Cursor = Cursors.Default;
                     MessageBox.Show(this, "You must specify a destination file.", "Warning",
@@ -636,7 +631,7 @@ namespace xICEUI
                     return;
                 }
 
-                DirectoryInfo myDirInfo = new DirectoryInfo(txtSecureFolderSource.Text.ToString());
+                DirectoryInfo myDirInfo = new DirectoryInfo(txtSecureFolderSource.Text);
                 if (!myDirInfo.Exists)
                 {
                     Cursor = Cursors.Default;
@@ -656,31 +651,31 @@ namespace xICEUI
                     return;
                 }
 
-                sbMain.Text = txtSecureFolderSource.Text.ToString() + ": Packaging files...";
+                sbMain.Text = txtSecureFolderSource.Text + ": Packaging files...";
                 // The folder is first packaged into destination + ".temp", and that package is
                 // then encrypted into the destination itself. If packaging fails, the encryption
                 // step is never run.
-                err = clsFolderxICE.PackageFiles(txtSecureFolderSource.Text.ToString(), txtSecureFolderDestination.Text.ToString() + ".temp", true);
+                err = clsFolderxICE.PackageFiles(txtSecureFolderSource.Text, txtSecureFolderDestination.Text + ".temp", true);
 
                 if (err != 1)
                 {
                     Cursor = Cursors.Default;
-                    sbMain.Text = txtSecureFolderSource.Text.ToString() + ": Packaging files...";
+                    sbMain.Text = txtSecureFolderSource.Text + ": Packaging files...";
                     MessageBox.Show(this, "Error #" + clsFolderxICE.LastErrNum + ": " + clsFolderxICE.LastErrDes, "Error",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     sbMain.Text = "Status";
                     return;
                 }
 
-                sbMain.Text = txtSecureFolderDestination.Text.ToString() + ".temp: Encrypting package...";
-                err = clsxICE.FastEncryptFile(txtSecureFolderDestination.Text.ToString() + ".temp", txtSecureFolderPassword.Text.ToString(), txtSecureFolderDestination.Text.ToString(), true);
+                sbMain.Text = txtSecureFolderDestination.Text + ".temp: Encrypting package...";
+                err = clsxICE.FastEncryptFile(txtSecureFolderDestination.Text + ".temp", txtSecureFolderPassword.Text, txtSecureFolderDestination.Text, true);
 
                 // Success is reported before the cleanup below. An exception raised while deleting
                 // is still caught and shown as an error.
                 if (err == 1)
                 {
                     Cursor = Cursors.Default;
-                    sbMain.Text = txtSecureFolderDestination.Text.ToString() + ".temp: Operation completed successfully";
+                    sbMain.Text = txtSecureFolderDestination.Text + ".temp: Operation completed successfully";
                     MessageBox.Show(this, "Operation completed successfully!", "Success",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -689,7 +684,7 @@ namespace xICEUI
                     // On failure the ".temp" package is left on disk and the source folder is
                     // kept.
                     Cursor = Cursors.Default;
-                    sbMain.Text = txtSecureFolderDestination.Text.ToString() + ".temp: Encrypting package...";
+                    sbMain.Text = txtSecureFolderDestination.Text + ".temp: Encrypting package...";
                     MessageBox.Show(this, "Error #" + clsxICE.LastErrNum + ": " + clsxICE.LastErrDes, "Error",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     sbMain.Text = "Status";
@@ -697,12 +692,12 @@ namespace xICEUI
                 }
 
                 // The unencrypted package is removed only after encryption succeeded.
-                File.Delete(txtSecureFolderDestination.Text.ToString() + ".temp");
+                File.Delete(txtSecureFolderDestination.Text + ".temp");
                 // The source folder is deleted recursively only when the box is ticked and
                 // encryption succeeded.
                 if (chkDeleteSecureFolderSource.Checked == true)
                 {
-                    System.IO.Directory.Delete(txtSecureFolderSource.Text.ToString(), true);
+                    System.IO.Directory.Delete(txtSecureFolderSource.Text, true);
                 }
 
                 Cursor = Cursors.Default;
@@ -712,7 +707,7 @@ namespace xICEUI
             {
                 Cursor = Cursors.Default;
 
-                MessageBox.Show(this, ex.Message.ToString(), "Error", 
+                MessageBox.Show(this, ex.Message, "Error", 
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }

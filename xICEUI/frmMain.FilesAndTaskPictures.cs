@@ -16,33 +16,33 @@ namespace xICEUI
 				// Each check resets the cursor and the status bar before returning, because the
 				// wait cursor was already set above and nothing else would restore it on these
 				// early exits.
-				if (txtFileSource.Text.ToString() == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A source file must be specified.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
-				if (txtFileDestination.Text.ToString() == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A destination file must be specified.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
-				if (txtFilePassword.Text.ToString() == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A password must be given.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
-				System.IO.FileInfo objFile = new System.IO.FileInfo(txtFileSource.Text.ToString());
+				if (txtFileSource.Text == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A source file must be specified.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
+				if (txtFileDestination.Text == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A destination file must be specified.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
+				if (txtFilePassword.Text == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A password must be given.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
+				System.IO.FileInfo objFile = new System.IO.FileInfo(txtFileSource.Text);
 				if (objFile.Exists == false) {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "Source file doesn't exist.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
 				// The length test comes after the empty test, so an empty password always gets the
 				// "must be given" message rather than the length message. Only the lock path
 				// requires two characters; unlocking accepts a one-character password.
 				if (txtFilePassword.Text.Length < 2) {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "Password must be at least 2 characters.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
 
-				sbMain.Text = txtFileSource.Text.ToString() + ": Securing file...";
+				sbMain.Text = txtFileSource.Text + ": Securing file...";
 
 				// perform the encryption
 				int i;
-				i = objEncrypt.FastEncryptFile(txtFileSource.Text.ToString(), txtFilePassword.Text.ToString(), txtFileDestination.Text.ToString(), true);
+				i = objEncrypt.FastEncryptFile(txtFileSource.Text, txtFilePassword.Text, txtFileDestination.Text, true);
 				// The engine signals success with 1 only. Any other value is read as failure, and
 				// the details come from LastErrNum and LastErrDes on the same instance.
 				if (i == 1)
 				{
 					this.Cursor = System.Windows.Forms.Cursors.Default; 
-					sbMain.Text = txtFileSource.Text.ToString() + ": Operation completed successfully";
+					sbMain.Text = txtFileSource.Text + ": Operation completed successfully";
 					MessageBox.Show(this, "Operation completed successfully!", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 				else
 				{
 					this.Cursor = System.Windows.Forms.Cursors.Default;
-					sbMain.Text = txtFileSource.Text.ToString() + ": Operation failed";
+					sbMain.Text = txtFileSource.Text + ": Operation failed";
 					MessageBox.Show(this, "Error #" + objEncrypt.LastErrNum + ": " + objEncrypt.LastErrDes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); sbMain.Text = "Status";
 					return;
 				}
@@ -50,7 +50,7 @@ namespace xICEUI
 				// if checked, delete the original file, unless the locked file was written over it
 				if (chkSecureFile_Delete.Checked == true && string.Compare(System.IO.Path.GetFullPath(txtFileSource.Text), System.IO.Path.GetFullPath(txtFileDestination.Text), true) != 0)
 				{
-					System.IO.File.Delete(txtFileSource.Text.ToString());
+					System.IO.File.Delete(txtFileSource.Text);
 				}
 
 				// reset the form
@@ -61,7 +61,7 @@ namespace xICEUI
 			catch (System.Exception Excep)
 			{
 				this.Cursor = System.Windows.Forms.Cursors.Default;
-				MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(this, Excep.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 
@@ -288,8 +288,8 @@ namespace xICEUI
 			// appears whichever box is edited last to match the other. Both texts must be exactly
 			// equal; two spellings of one path are not caught. Blank destinations are skipped so
 			// an empty form stays quiet. It only warns and does not stop the operation.
-			if (txtFileDestination.Text.ToString() == txtFileSource.Text.ToString() && 
-				(txtFileDestination.Text.ToString() != ""))
+			if (txtFileDestination.Text == txtFileSource.Text && 
+				(txtFileDestination.Text != ""))
 			{
 				MessageBox.Show(this, "The locked file can not be the original file.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -297,8 +297,8 @@ namespace xICEUI
 
 		private void txtFileSource_TextChanged(object sender, System.EventArgs e)
 		{
-			if (txtFileDestination.Text.ToString() == txtFileSource.Text.ToString() && 
-				(txtFileDestination.Text.ToString() != ""))
+			if (txtFileDestination.Text == txtFileSource.Text && 
+				(txtFileDestination.Text != ""))
 			{
 				MessageBox.Show(this, "The locked file can not be the original file.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -313,7 +313,7 @@ namespace xICEUI
 		{
 			// Enter in the password box runs the same handler as the lock button, with that button
 			// passed as sender.
-			if (e.KeyChar.ToString() == "\r".ToString())
+			if (e.KeyChar == '\r')
 			{
 				cmdSecureFile_Click(this.cmdSecureFile, new System.EventArgs());
 			} 						
@@ -442,8 +442,8 @@ namespace xICEUI
 
 		private void txtUnlockFileSource_TextChanged(object sender, System.EventArgs e)
 		{
-			if (txtUnlockFileDestination.Text.ToString() == txtUnlockFileSource.Text.ToString() && 
-				(txtUnlockFileDestination.Text.ToString() != ""))
+			if (txtUnlockFileDestination.Text == txtUnlockFileSource.Text && 
+				(txtUnlockFileDestination.Text != ""))
 			{
 				MessageBox.Show(this, "The unlocked file can not be the locked file.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -467,8 +467,8 @@ namespace xICEUI
 
 		private void txtUnlockFileDestination_TextChanged(object sender, System.EventArgs e)
 		{
-			if (txtUnlockFileDestination.Text.ToString() == txtUnlockFileSource.Text.ToString() && 
-				(txtUnlockFileDestination.Text.ToString() != ""))
+			if (txtUnlockFileDestination.Text == txtUnlockFileSource.Text && 
+				(txtUnlockFileDestination.Text != ""))
 			{
 				MessageBox.Show(this, "The unlocked file can not be the locked file.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -525,30 +525,30 @@ namespace xICEUI
 				xICE_Engine.clsXICEClass objEncrypt = new xICE_Engine.clsXICEClass();
 				this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-				if (txtUnlockFileSource.Text.ToString() == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A source file must be specified.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
-				if (txtUnlockFileDestination.Text.ToString() == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A destination file must be specified.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
-				if (txtUnlockFilePassword.Text.ToString() == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A password must be given.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
-				System.IO.FileInfo objFile = new System.IO.FileInfo(txtUnlockFileSource.Text.ToString());
+				if (txtUnlockFileSource.Text == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A source file must be specified.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
+				if (txtUnlockFileDestination.Text == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A destination file must be specified.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
+				if (txtUnlockFilePassword.Text == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A password must be given.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
+				System.IO.FileInfo objFile = new System.IO.FileInfo(txtUnlockFileSource.Text);
 				if (objFile.Exists == false) {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "Source file doesn't exist.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
 
-				sbMain.Text = txtUnlockFileSource.Text.ToString() + ": Unlocking file...";
+				sbMain.Text = txtUnlockFileSource.Text + ": Unlocking file...";
 
 				// perform the decryption
-				i = objEncrypt.FastDecryptFile(txtUnlockFileSource.Text.ToString(), txtUnlockFilePassword.Text.ToString(), txtUnlockFileDestination.Text.ToString(), true);
+				i = objEncrypt.FastDecryptFile(txtUnlockFileSource.Text, txtUnlockFilePassword.Text, txtUnlockFileDestination.Text, true);
 				if (i == 1)
 				{
 					this.Cursor = System.Windows.Forms.Cursors.Default; 
-					sbMain.Text = txtUnlockFileSource.Text.ToString() + ": Operation completed successfully";
+					sbMain.Text = txtUnlockFileSource.Text + ": Operation completed successfully";
 					MessageBox.Show(this, "Operation completed successfully!", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}
 				else
 				{
 					this.Cursor = System.Windows.Forms.Cursors.Default;
-					sbMain.Text = txtUnlockFileSource.Text.ToString() + ": Operation failed";
+					sbMain.Text = txtUnlockFileSource.Text + ": Operation failed";
 					// Error number 65102 is treated as a wrong password: the user stays on the
 					// panel with the password selected so it can be retyped. Every other failure
 					// shows the engine's number and description.
-					if (objEncrypt.LastErrNum.ToString() == "65102") 
+					if (objEncrypt.LastErrNum == xICE_Engine.clsXICEClass.ERR_WRONG_PASSWORD)
 					{
 						MessageBox.Show(this, "Wrong Password", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						sbMain.Text = "Status";
@@ -567,7 +567,7 @@ namespace xICEUI
 				// if checked, delete the original file, unless the unlocked file was written over it
 				if (chkDeleteUnlockFile.Checked == true && string.Compare(System.IO.Path.GetFullPath(txtUnlockFileSource.Text), System.IO.Path.GetFullPath(txtUnlockFileDestination.Text), true) != 0)
 				{
-					System.IO.File.Delete(txtUnlockFileSource.Text.ToString());
+					System.IO.File.Delete(txtUnlockFileSource.Text);
 				}
 
 				// if checked, open the new file
@@ -575,7 +575,7 @@ namespace xICEUI
 				{
 					// The unlocked file is opened through the shell, so it starts in whatever
 					// program is registered for its extension.
-					System.Diagnostics.Process.Start(txtUnlockFileDestination.Text.ToString());
+					System.Diagnostics.Process.Start(txtUnlockFileDestination.Text);
 				}
 
 				// reset the form
@@ -585,7 +585,7 @@ namespace xICEUI
 			catch (System.Exception Excep)
 			{
 				this.Cursor = System.Windows.Forms.Cursors.Default;
-				MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(this, Excep.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 
@@ -597,7 +597,7 @@ namespace xICEUI
 		private void txtUnlockFilePassword_KeyPress(object sender, 
 			System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar.ToString() == "\r".ToString())
+			if (e.KeyChar == '\r')
 			{
 				cmdUnlockFile_Click(this.cmdUnlockFile, new System.EventArgs());
 			} 

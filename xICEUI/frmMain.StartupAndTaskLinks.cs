@@ -120,11 +120,11 @@ namespace xICEUI
 			// HKEY_CLASSES_ROOT. "%1" is quoted so a path with spaces reaches xloader as one
 			// argument.
 			rk1 = Registry.ClassesRoot.CreateSubKey(@"*\shell\Secure\command");
-			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "").ToString() + " \"%1\"");
+			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "") + " \"%1\"");
 			rk1 = Registry.ClassesRoot.CreateSubKey(@"Folder\shell\Secure\command");
-			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "").ToString() + " \"%1\"");
+			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "") + " \"%1\"");
 			rk1 = Registry.ClassesRoot.CreateSubKey(@"Directory\shell\Secure\command");
-			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "").ToString() + " \"%1\"");
+			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "") + " \"%1\"");
 
 			// .xfl maps to the "Encrypted Folder" type, whose default verb is Unlock. That verb
 			// runs the same xloader command as the context-menu entry.
@@ -139,7 +139,7 @@ namespace xICEUI
 			rk1 = Registry.ClassesRoot.CreateSubKey(@"Encrypted Folder\shell\Unlock");
 			rk1.SetValue("", "Unlock");
 			rk1 = Registry.ClassesRoot.CreateSubKey(@"Encrypted Folder\shell\Unlock\command");
-			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "").ToString() + " \"%1\"");
+			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "") + " \"%1\"");
 			rk1 = Registry.ClassesRoot.CreateSubKey(@"Encrypted Folder\DefaultIcon");
 			rk1.SetValue("", Application.StartupPath + strIcon);
 
@@ -155,7 +155,7 @@ namespace xICEUI
 			rk1 = Registry.ClassesRoot.CreateSubKey(@"Encrypted File\shell\Unlock");
 			rk1.SetValue("", "Unlock");
 			rk1 = Registry.ClassesRoot.CreateSubKey(@"Encrypted File\shell\Unlock\command");
-			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "").ToString() + " \"%1\"");
+			rk1.SetValue("", Application.ExecutablePath.Replace("xICEUI.exe", "xloader").Replace(".locked", "") + " \"%1\"");
 			rk1 = Registry.ClassesRoot.CreateSubKey(@"Encrypted File\DefaultIcon");
 			rk1.SetValue("", Application.StartupPath + strIcon);
 
@@ -534,8 +534,7 @@ namespace xICEUI
 
 		private void mnuHelpAbout_Click(object sender, System.EventArgs e)
 		{
-			Form frmAbout = new xICEUI.frmAbout();
-			frmAbout.ShowDialog();
+			new frmAbout().ShowDialog();
 		}
 
 		private void cmdBrowseFileSource_Click(object sender, System.EventArgs e)
@@ -566,7 +565,7 @@ namespace xICEUI
 			}
 			// This is a plain case-sensitive string comparison. "C:\A.txt" and "c:\a.txt" count as
 			// different even though they name the same file.
-			if( txtFileDestination.Text.ToString() == txtFileSource.Text.ToString() )
+			if( txtFileDestination.Text == txtFileSource.Text )
 			{
 				MessageBox.Show(this, "The locked file can not be the original file.","Warning",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Exclamation);
 			}
@@ -579,7 +578,7 @@ namespace xICEUI
 		private void txtFilePassword_TextChanged(object sender, System.EventArgs e)
 		{
 			clsXICEClass objxICE = new clsXICEClass();
-			string strPassword = txtFilePassword.Text.ToString();
+			string strPassword = txtFilePassword.Text;
 			// An empty password returns early, so GetStrength is never called with "".
 			if (strPassword.Length == 0)
 			{

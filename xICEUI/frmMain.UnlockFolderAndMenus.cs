@@ -61,7 +61,7 @@ namespace xICEUI
 		{
 			// Enter in the password box runs the unlock button's handler, with the button passed
 			// as sender.
-			if (e.KeyChar.ToString() == "\r")
+			if (e.KeyChar == '\r')
 			{
 				cmdUnlockFolder_Click(cmdUnlockFolder, new System.EventArgs());
 			}
@@ -84,7 +84,7 @@ namespace xICEUI
 				Cursor = Cursors.WaitCursor;
 
 				// Check for password
-				if (txtUnlockFolderPassword.Text.ToString() == "")
+				if (txtUnlockFolderPassword.Text == "")
 				{
 					// Restore cursor
 					Cursor = Cursors.Default;		
@@ -95,7 +95,7 @@ namespace xICEUI
 				}
 
 				// Check to make sure the source file is valid
-				if (txtUnlockFolderSource.Text.ToString() == "")
+				if (txtUnlockFolderSource.Text == "")
 				{
 					// Restore cursor
 					Cursor = Cursors.Default;		
@@ -106,7 +106,7 @@ namespace xICEUI
 				}
 
 				// Check to make sure the packed destination folder is valid
-				if (txtUnlockFolderDestination.Text.ToString() == "")
+				if (txtUnlockFolderDestination.Text == "")
 				{
 					// Restore cursor
 					Cursor = Cursors.Default;		
@@ -117,13 +117,13 @@ namespace xICEUI
 				}		
 
 				// Grab source file
-				FileInfo oFIBytesEncrypted = new FileInfo(txtUnlockFolderSource.Text.ToString());
+				FileInfo oFIBytesEncrypted = new FileInfo(txtUnlockFolderSource.Text);
 
 				// Existence is checked before any engine object is created, so a missing source
 				// never reaches the decrypt step.
 				if (oFIBytesEncrypted.Exists == true)
 				{
-					sbMain.Text = txtUnlockFolderSource.Text.ToString() + ": Unlocking secure folder...";
+					sbMain.Text = txtUnlockFolderSource.Text + ": Unlocking secure folder...";
 
 					// Decrypt the bytes from the source file
 					int iReturn;
@@ -135,17 +135,17 @@ namespace xICEUI
                     // "C:\Docs\Report" gives "C:\Docs\Report.temp". UnPackFiles reads that same
                     // name, and the final delete removes it, so all three must build it
                     // identically. A return of 1 means success.
-                    if ((iReturn = oDecryptBytes.FastDecryptFile(txtUnlockFolderSource.Text.ToString(), txtUnlockFolderPassword.Text.ToString(), txtUnlockFolderDestination.Text.ToString() + ".temp", true)) != 1)
+                    if ((iReturn = oDecryptBytes.FastDecryptFile(txtUnlockFolderSource.Text, txtUnlockFolderPassword.Text, txtUnlockFolderDestination.Text + ".temp", true)) != 1)
 					{
 						// Restore cursor
 						Cursor = Cursors.Default;
 					
-						sbMain.Text = txtUnlockFolderSource.Text.ToString() + ": Unlocking secure folder...";
+						sbMain.Text = txtUnlockFolderSource.Text + ": Unlocking secure folder...";
 					
 						// Only this engine error number gets the short password message, with the
 						// password selected for retyping. Every other failure shows the engine's
 						// number and description.
-						if (oDecryptBytes.LastErrNum.ToString() == "65102")
+						if (oDecryptBytes.LastErrNum == xICE_Engine.clsXICEClass.ERR_WRONG_PASSWORD)
 						{
 							MessageBox.Show(this,"Wrong Password","Warning",MessageBoxButtons.OK,MessageBoxIcon.Information);
 						
@@ -156,28 +156,28 @@ namespace xICEUI
 							return;
 						}
 					
-						MessageBox.Show(this,"Error #" + oDecryptBytes.LastErrNum + ": " + oDecryptBytes.LastErrDes + "","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+						MessageBox.Show(this,"Error #" + oDecryptBytes.LastErrNum + ": " + oDecryptBytes.LastErrDes,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 						sbMain.Text = "Status";
 					
 						return;
 					}
 					else
 					{
-						sbMain.Text = txtUnlockFolderDestination.Text.ToString() + ".temp: Unpacking folder package...";
+						sbMain.Text = txtUnlockFolderDestination.Text + ".temp: Unpacking folder package...";
 
 						// Unpack the files
-						if ((iReturn = oUnpackFolder.UnPackFiles(txtUnlockFolderDestination.Text.ToString() + ".temp", txtUnlockFolderDestination.Text.ToString(),true)) != 1)
+						if ((iReturn = oUnpackFolder.UnPackFiles(txtUnlockFolderDestination.Text + ".temp", txtUnlockFolderDestination.Text,true)) != 1)
 						{
 							// Restore cursor
 							Cursor = Cursors.Default;
 
-							sbMain.Text = txtUnlockFolderDestination.Text.ToString() + ".temp: Unpacking folder package...";
+							sbMain.Text = txtUnlockFolderDestination.Text + ".temp: Unpacking folder package...";
 
-							MessageBox.Show(this,"Error #" + oUnpackFolder.LastErrNum + ": " + oUnpackFolder.LastErrDes + "","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+							MessageBox.Show(this,"Error #" + oUnpackFolder.LastErrNum + ": " + oUnpackFolder.LastErrDes,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 							sbMain.Text = "Status";
 
 							// The decrypted package is plain data, so it goes on this failure too
-							File.Delete(txtUnlockFolderDestination.Text.ToString() + ".temp");
+							File.Delete(txtUnlockFolderDestination.Text + ".temp");
 
 							return;
 						}
@@ -186,7 +186,7 @@ namespace xICEUI
 							// Restore cursor
 							Cursor = Cursors.Default;
 
-							sbMain.Text = txtUnlockFolderSource.Text.ToString() + ": Operation completed successfully";
+							sbMain.Text = txtUnlockFolderSource.Text + ": Operation completed successfully";
 							// The success message comes before the optional delete and open. The
 							// source is deleted only after both decrypt and unpack have returned
 							// 1.
@@ -196,18 +196,18 @@ namespace xICEUI
 							if (chkDeleteUnlockFolder.Checked)
 							{
 								// We should delete
-								File.Delete(txtUnlockFolderSource.Text.ToString());
+								File.Delete(txtUnlockFolderSource.Text);
 							}
 
 							// Open the file
 							if (chkOpenUnlockFolder.Checked)
 							{
 								// Open the file
-								System.Diagnostics.Process.Start(txtUnlockFolderDestination.Text.ToString());
+								System.Diagnostics.Process.Start(txtUnlockFolderDestination.Text);
 							}
 
 							// Cleanup the temp file
-							File.Delete(txtUnlockFolderDestination.Text.ToString() + ".temp");
+							File.Delete(txtUnlockFolderDestination.Text + ".temp");
 						}
 					}
 				}
@@ -234,7 +234,7 @@ namespace xICEUI
 				
 				// Any exception thrown while unlocking ends up here. The cursor is restored and
 				// the message is shown as a warning.
-				MessageBox.Show(this,err.Message.ToString(),"Error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				MessageBox.Show(this,err.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 			}
 		}
                 
@@ -248,9 +248,7 @@ namespace xICEUI
 		{
 			// The dialog's result is not checked, and nothing on this form is refreshed
 			// afterwards.
-			frmEmailSettings oEmail = new frmEmailSettings();
-			
-			oEmail.ShowDialog();
+			new frmEmailSettings().ShowDialog();
 			
 		}
 
@@ -524,7 +522,7 @@ namespace xICEUI
 				}
 				catch (System.Exception Excep)
 				{
-					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(this, Excep.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 		}
@@ -592,7 +590,7 @@ namespace xICEUI
 				}
 				catch (System.Exception Excep)
 				{
-					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(this, Excep.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 		}
@@ -662,7 +660,7 @@ namespace xICEUI
 				}
 				catch (System.Exception Excep)
 				{
-					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(this, Excep.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 		}
@@ -831,7 +829,7 @@ namespace xICEUI
 				}
 				catch (System.Exception Excep)
 				{
-					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(this, Excep.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}	
 		}
@@ -904,7 +902,7 @@ namespace xICEUI
 				}
 				catch (System.Exception Excep)
 				{
-					MessageBox.Show(this, Excep.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(this, Excep.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 			}
 		}

@@ -280,9 +280,9 @@ namespace xICEUI
 				System.Windows.Forms.MessageBox.Show (this, "Decrypt passwords do not match.", "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 			else
 			{
-				objXICE.EncryptText (txtEncryptPassword.Text.ToString(),"EncryptPassword",ref encryptvalue);
+				objXICE.EncryptText (txtEncryptPassword.Text,"EncryptPassword",ref encryptvalue);
 				myRegKey.SetValue("EncryptPassword",encryptvalue);
-				objXICE.EncryptText (txtDecryptPassword.Text.ToString(),"DecryptPassword",ref decryptvalue);
+				objXICE.EncryptText (txtDecryptPassword.Text,"DecryptPassword",ref decryptvalue);
 				myRegKey.SetValue("DecryptPassword",decryptvalue);
 				// This is set last, after both values, which the check in frmPasswordSettings_Load
 				// relies on.
@@ -300,7 +300,7 @@ namespace xICEUI
 		private void txtDecryptConfirm_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			// Char 13 is Enter. It sets OK and runs the same save path as the OK button.
-			if (e.KeyChar.ToString() == ((char)13).ToString()) 
+			if (e.KeyChar == '\r') 
 			{
 				this.DialogResult = System.Windows.Forms.DialogResult.OK;
 				cmdOK_Click(cmdOK, new System.EventArgs());
@@ -309,7 +309,7 @@ namespace xICEUI
 
 		private void txtEncryptConfirm_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if (e.KeyChar.ToString() == ((char)13).ToString()) 
+			if (e.KeyChar == '\r') 
 			{
 				this.DialogResult = System.Windows.Forms.DialogResult.OK;
 				cmdOK_Click(cmdOK, new System.EventArgs());

@@ -14,11 +14,11 @@ namespace xICE_Engine
 	/// </summary>
 	public class clsXICEClass
 	{
-		internal const int ERR_SOURCE_MISSING = 65101;
-		internal const int ERR_WRONG_PASSWORD = 65102;
-		internal const int ERR_DAMAGED = 65103;
-		internal const int ERR_DESTINATION_EXISTS = 65104;
-		internal const int ERR_IO = 65105;
+		public const int ERR_SOURCE_MISSING = 65101;
+		public const int ERR_WRONG_PASSWORD = 65102;
+		public const int ERR_DAMAGED = 65103;
+		public const int ERR_DESTINATION_EXISTS = 65104;
+		public const int ERR_IO = 65105;
 
 		private const int SaltSize = 16, IVSize = 16, CheckSize = 16, MacSize = 32, Iterations = 10000;
 

@@ -19,7 +19,7 @@ namespace xICEUI.Tests
 			{
 				string result = "unchanged";
 				Assert.NotEqual(1, engine.DecryptText(cipher, "wrong" + i, ref result));
-				Assert.Equal("65102", engine.LastErrNum.ToString());
+				Assert.Equal(clsXICEClass.ERR_WRONG_PASSWORD, engine.LastErrNum);
 				Assert.Equal("unchanged", result);
 			}
 		}
@@ -55,17 +55,17 @@ namespace xICEUI.Tests
 			File.WriteAllBytes(locked, data);
 
 			Assert.NotEqual(1, engine.FastDecryptFile(locked, "pw", back, true));
-			Assert.NotEqual(65102, engine.LastErrNum);
+			Assert.NotEqual(clsXICEClass.ERR_WRONG_PASSWORD, engine.LastErrNum);
 			Assert.NotEqual("", engine.LastErrDes);
 			Assert.False(File.Exists(back));
 
 			Assert.NotEqual(1, engine.FastDecryptFile(plain, "pw", back, true));
-			Assert.NotEqual(65102, engine.LastErrNum);
+			Assert.NotEqual(clsXICEClass.ERR_WRONG_PASSWORD, engine.LastErrNum);
 			Assert.False(File.Exists(back));
 
 			string result = "";
 			Assert.NotEqual(1, engine.DecryptText("not*base64", "pw", ref result));
-			Assert.NotEqual(65102, engine.LastErrNum);
+			Assert.NotEqual(clsXICEClass.ERR_WRONG_PASSWORD, engine.LastErrNum);
 
 			Assert.NotEqual(1, engine.FastEncryptFile(Path.Combine(Dir, "missing"), "pw", back, true));
 			Assert.NotEqual(0, engine.LastErrNum);
