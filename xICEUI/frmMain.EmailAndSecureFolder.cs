@@ -221,7 +221,7 @@ namespace xICEUI
                 if (lstAttachments.Items.Count != 0)
                 {
                     string strTempPath;
-                    string strSrcFile, strSrcFileTemp;
+                    string strDestFile, strSrcFileTemp;
                     FileInfo oInFileInfo;
 
                     sbMain.Text = "Encrypting attachments...";
@@ -253,12 +253,12 @@ namespace xICEUI
                         strSrcFileTemp = strTempPath + oInFileInfo.Name;
                         // The encrypted output is the temp name plus ".xfi". Only this file is
                         // added to the attachment list.
-                        strSrcFile = strSrcFileTemp + ".xfi";
+                        strDestFile = strSrcFileTemp + ".xfi";
 
                         sbMain.Text = strFile + ": Securing file...";
 
                         err = clsxICE.FastEncryptFile(strFile, txtSendEmailPassword.Text,
-                            strSrcFile, true);
+                            strDestFile, true);
                         
                         // The engine returns 1 on success. Any other value stops the whole send,
                         // and the temp folders made so far are removed.
@@ -276,7 +276,7 @@ namespace xICEUI
                             return;
                         }
 
-                        aTemp_Attachments.Add(strSrcFile);
+                        aTemp_Attachments.Add(strDestFile);
 
                         // The plain temp name is never written on this path. File.Delete does not
                         // throw for a path that does not exist.
@@ -516,9 +516,9 @@ namespace xICEUI
 
                 // FileInfo.Exists is false for a directory, so this rejects files and lets folders
                 // through. Only the first dropped path is used.
-                FileInfo oGetNewFolderInfo = new FileInfo(strFilePaths[0]);
+                FileInfo oGetNewFileInfo = new FileInfo(strFilePaths[0]);
 
-                if (oGetNewFolderInfo.Exists)
+                if (oGetNewFileInfo.Exists)
                 {
                     MessageBox.Show(this, "Cannot specify a file here.", "Warning",MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -539,9 +539,9 @@ namespace xICEUI
 
                 // Same test as the source drop: an existing file is refused. Only the first
                 // dropped path is taken.
-                FileInfo oGetNewFolderInfo = new FileInfo(strFilePaths[0]);
+                FileInfo oGetNewFileInfo = new FileInfo(strFilePaths[0]);
 
-                if (oGetNewFolderInfo.Exists)
+                if (oGetNewFileInfo.Exists)
                 {
                     MessageBox.Show(this, "Cannot specify a file here.", "Warning",MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;

@@ -29,11 +29,11 @@ namespace xICEUI
 				sbMain.Text = txtFileSource.Text + ": Securing file...";
 
 				// perform the encryption
-				int i;
-				i = objEncrypt.FastEncryptFile(txtFileSource.Text, txtFilePassword.Text, txtFileDestination.Text, true);
+				int iReturn;
+				iReturn = objEncrypt.FastEncryptFile(txtFileSource.Text, txtFilePassword.Text, txtFileDestination.Text, true);
 				// The engine signals success with 1 only. Any other value is read as failure, and
 				// the details come from LastErrNum and LastErrDes on the same instance.
-				if (i == 1)
+				if (iReturn == 1)
 				{
 					this.Cursor = System.Windows.Forms.Cursors.Default; 
 					sbMain.Text = txtFileSource.Text + ": Operation completed successfully";
@@ -107,8 +107,8 @@ namespace xICEUI
 
 			// See if the default password is set
 			Microsoft.Win32.RegistryKey objKey; 
-			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
-			string outText = "";
+			xICE_Engine.clsXICEClass objxICE = new xICE_Engine.clsXICEClass();
+			string strPassword = "";
 			// The key is opened writable and created if it is missing, so just showing a panel can
 			// add the key under the current user. The stored password is read only when a
 			// "PasswordSetup" value exists. "EncryptPassword" must then also exist, or ToString on
@@ -118,10 +118,10 @@ namespace xICEUI
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
 				// The stored value is passed through DecryptText with the value's own name as the
-				// second argument; the result comes back through outText. Locking panels read
+				// second argument; the result comes back through strPassword. Locking panels read
 				// "EncryptPassword" and unlocking panels read "DecryptPassword".
-				c.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref outText);
-				txtFilePassword.Text = outText;
+				objxICE.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref strPassword);
+				txtFilePassword.Text = strPassword;
 			}
 			objKey.Close();
 		}
@@ -141,14 +141,14 @@ namespace xICEUI
 
 			// See if the default password is set
 			Microsoft.Win32.RegistryKey objKey; 
-			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
-			string outText = "";
+			xICE_Engine.clsXICEClass objxICE = new xICE_Engine.clsXICEClass();
+			string strPassword = "";
 			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
 			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
-				c.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref outText);
-				txtUnlockFilePassword.Text = outText;
+				objxICE.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref strPassword);
+				txtUnlockFilePassword.Text = strPassword;
 			}
 			objKey.Close();
 		}
@@ -168,14 +168,14 @@ namespace xICEUI
 
 			// See if the default password is set
 			Microsoft.Win32.RegistryKey objKey; 
-			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
-			string outText = "";
+			xICE_Engine.clsXICEClass objxICE = new xICE_Engine.clsXICEClass();
+			string strPassword = "";
 			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
 			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
-				c.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref outText);
-				txtSecureFolderPassword.Text = outText;
+				objxICE.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref strPassword);
+				txtSecureFolderPassword.Text = strPassword;
 			}
 			objKey.Close();
 		}
@@ -195,14 +195,14 @@ namespace xICEUI
 
 			// See if the default password is set
 			Microsoft.Win32.RegistryKey objKey; 
-			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
-			string outText = "";
+			xICE_Engine.clsXICEClass objxICE = new xICE_Engine.clsXICEClass();
+			string strPassword = "";
 			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
 			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
-				c.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref outText);
-				txtUnlockFolderPassword.Text = outText;
+				objxICE.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref strPassword);
+				txtUnlockFolderPassword.Text = strPassword;
 			}
 			objKey.Close();
 		}
@@ -224,14 +224,14 @@ namespace xICEUI
 
 			// See if the default password is set
 			Microsoft.Win32.RegistryKey objKey; 
-			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
-			string outText = "";
+			xICE_Engine.clsXICEClass objxICE = new xICE_Engine.clsXICEClass();
+			string strPassword = "";
 			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
 			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
-				c.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref outText);
-				txtSendEmailPassword.Text = outText;
+				objxICE.DecryptText(objKey.GetValue("EncryptPassword").ToString(), "EncryptPassword", ref strPassword);
+				txtSendEmailPassword.Text = strPassword;
 			}
 			objKey.Close();
 		}
@@ -247,14 +247,14 @@ namespace xICEUI
 
 			// See if the default password is set
 			Microsoft.Win32.RegistryKey objKey; 
-			xICE_Engine.clsXICEClass c = new xICE_Engine.clsXICEClass();
-			string outText = "";
+			xICE_Engine.clsXICEClass objxICE = new xICE_Engine.clsXICEClass();
+			string strPassword = "";
 			objKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0", true);
 			if (objKey == null) {objKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Network At Home Enterprises\\xICE\\1.0");}
 			if (objKey.GetValue("PasswordSetup") != null)
 			{
-				c.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref outText);
-				txtUnlockEmailPassword.Text = outText;
+				objxICE.DecryptText(objKey.GetValue("DecryptPassword").ToString(), "DecryptPassword", ref strPassword);
+				txtUnlockEmailPassword.Text = strPassword;
 			}
 			objKey.Close();
 		}
@@ -518,11 +518,11 @@ namespace xICEUI
 		{
 
 			// set up required variables
-			int i;
+			int iReturn;
 
 			try
 			{
-				xICE_Engine.clsXICEClass objEncrypt = new xICE_Engine.clsXICEClass();
+				xICE_Engine.clsXICEClass objDecrypt = new xICE_Engine.clsXICEClass();
 				this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
 				if (txtUnlockFileSource.Text == "") {this.Cursor = System.Windows.Forms.Cursors.Default; MessageBox.Show(this, "A source file must be specified.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); sbMain.Text = "Status"; return;}
@@ -534,8 +534,8 @@ namespace xICEUI
 				sbMain.Text = txtUnlockFileSource.Text + ": Unlocking file...";
 
 				// perform the decryption
-				i = objEncrypt.FastDecryptFile(txtUnlockFileSource.Text, txtUnlockFilePassword.Text, txtUnlockFileDestination.Text, true);
-				if (i == 1)
+				iReturn = objDecrypt.FastDecryptFile(txtUnlockFileSource.Text, txtUnlockFilePassword.Text, txtUnlockFileDestination.Text, true);
+				if (iReturn == 1)
 				{
 					this.Cursor = System.Windows.Forms.Cursors.Default; 
 					sbMain.Text = txtUnlockFileSource.Text + ": Operation completed successfully";
@@ -548,7 +548,7 @@ namespace xICEUI
 					// Error number 65102 is treated as a wrong password: the user stays on the
 					// panel with the password selected so it can be retyped. Every other failure
 					// shows the engine's number and description.
-					if (objEncrypt.LastErrNum == xICE_Engine.clsXICEClass.ERR_WRONG_PASSWORD)
+					if (objDecrypt.LastErrNum == xICE_Engine.clsXICEClass.ERR_WRONG_PASSWORD)
 					{
 						MessageBox.Show(this, "Wrong Password", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						sbMain.Text = "Status";
@@ -558,7 +558,7 @@ namespace xICEUI
 					}
 					else
 					{
-						MessageBox.Show(this, "Error #" + objEncrypt.LastErrNum + ": " + objEncrypt.LastErrDes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);			 
+						MessageBox.Show(this, "Error #" + objDecrypt.LastErrNum + ": " + objDecrypt.LastErrDes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);			 
 						sbMain.Text = "Status";
 						return;
 					}

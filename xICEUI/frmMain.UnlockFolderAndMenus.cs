@@ -347,15 +347,15 @@ namespace xICEUI
 						string sDecryptPassword = "";
 						ShortFileNameFix.clsLongFileNameWrapperClass oShortToLong = new clsLongFileNameWrapperClass();
 
-						string xFullAllFilePath = ofdlgOpen.FileName;
+						string sFilePath = ofdlgOpen.FileName;
 
-						FileInfo oUnlockFile = new FileInfo(xFullAllFilePath);
-						DirectoryInfo oUnlockFolder = new DirectoryInfo(xFullAllFilePath);
+						FileInfo oOpenFile = new FileInfo(sFilePath);
+						DirectoryInfo oOpenFolder = new DirectoryInfo(sFilePath);
 
 						// Extension checks run before the existence checks, so an existing ".xfi"
 						// or ".xfl" file opens an unlock page, never the secure-file page. The
 						// test ignores case.
-						if (xFullAllFilePath.Substring(xFullAllFilePath.Length-4,4).ToLower() == ".xfi")
+						if (sFilePath.Substring(sFilePath.Length-4,4).ToLower() == ".xfi")
 						{
 							// Go to the page
 							pnlUnlockFile.BringToFront();
@@ -365,11 +365,11 @@ namespace xICEUI
 							lnkUnlockFile.LinkVisited = true;
 
 							// Update available controls
-							if (oUnlockFile.Exists)
+							if (oOpenFile.Exists)
 							{
 								// Source boxes show the path as returned by GetLongPathName, and
 								// each destination is derived from that text.
-								txtUnlockFileSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+								txtUnlockFileSource.Text = oShortToLong.GetLongPathName(oOpenFile.FullName);
 								// Drops the last four characters, e.g. "C:\Docs\a.txt.xfi" becomes
 								// "C:\Docs\a.txt", the name this page would have produced on
 								// locking.
@@ -404,7 +404,7 @@ namespace xICEUI
 							// Process for unlock secure file
 							return;
 						}
-						else if (xFullAllFilePath.Substring(xFullAllFilePath.Length-4,4).ToLower() == ".xfl")
+						else if (sFilePath.Substring(sFilePath.Length-4,4).ToLower() == ".xfl")
 						{
 							// Go to the page
 							pnlUnlockFolder.BringToFront();
@@ -414,9 +414,9 @@ namespace xICEUI
 							lnkUnlockFolder.LinkVisited = true;
 
 							// Update available controls
-							if (oUnlockFile.Exists)
+							if (oOpenFile.Exists)
 							{
-								txtUnlockFolderSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+								txtUnlockFolderSource.Text = oShortToLong.GetLongPathName(oOpenFile.FullName);
 								// Drops the last four characters of the long path, e.g.
 								// "C:\Docs\Report.xfl" becomes "C:\Docs\Report".
 								txtUnlockFolderDestination.Text = txtUnlockFolderSource.Text.Substring(0,txtUnlockFolderSource.Text.Length-4);
@@ -447,14 +447,14 @@ namespace xICEUI
 							// Process for unlock secure folder
 							return;
 						}
-						else if (oUnlockFile.Exists)
+						else if (oOpenFile.Exists)
 						{
 							// Go to the page
 							pnlSecureFile.BringToFront();
 							lnkSecureFile.LinkVisited = true;
 							fraMain.Text = lnkSecureFile.Text;
 
-							txtFileSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+							txtFileSource.Text = oShortToLong.GetLongPathName(oOpenFile.FullName);
 							// Locking appends ".xfi" to the long source path, e.g. "C:\Docs\a.txt"
 							// becomes "C:\Docs\a.txt.xfi". The unlock pages strip these four
 							// characters again.
@@ -483,14 +483,14 @@ namespace xICEUI
 
 							return;
 						}
-						else if (oUnlockFolder.Exists)
+						else if (oOpenFolder.Exists)
 						{
 							// Go to the page
 							pnlSecureFolder.BringToFront();
 							lnkSecureFolder.LinkVisited = true;
 							fraMain.Text = lnkSecureFolder.Text;
 
-							txtSecureFolderSource.Text = oShortToLong.GetLongPathName(oUnlockFolder.FullName);
+							txtSecureFolderSource.Text = oShortToLong.GetLongPathName(oOpenFolder.FullName);
 							// Folders get ".xfl" appended, e.g. "C:\Docs\Report" becomes
 							// "C:\Docs\Report.xfl".
 							txtSecureFolderDestination.Text = txtSecureFolderSource.Text + ".xfl";
@@ -544,9 +544,9 @@ namespace xICEUI
 				{
 					if (ofdlgOpen.FileName.Length > 0)
 					{
-						string xFullAllFilePath = ofdlgOpen.FileName;
+						string sFilePath = ofdlgOpen.FileName;
 
-						FileInfo oUnlockFile = new FileInfo(xFullAllFilePath);
+						FileInfo oSecureFile = new FileInfo(sFilePath);
 
 						Microsoft.Win32.RegistryKey reg;
 						xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
@@ -555,14 +555,14 @@ namespace xICEUI
 
 						// Nothing changes unless the chosen file exists. The destination is the
 						// long source path plus ".xfi".
-						if (oUnlockFile.Exists)
+						if (oSecureFile.Exists)
 						{
 							// Go to the page
 							pnlSecureFile.BringToFront();
 							lnkSecureFile.LinkVisited = true;
 							fraMain.Text = lnkSecureFile.Text;
 
-							txtFileSource.Text = oShortToLong.GetLongPathName(oUnlockFile.FullName);
+							txtFileSource.Text = oShortToLong.GetLongPathName(oSecureFile.FullName);
 							txtFileDestination.Text = txtFileSource.Text + ".xfi";
 
 							// Open the key for the next retrieval
@@ -612,9 +612,9 @@ namespace xICEUI
 				{
 					if (ofdlgOpen.FileName.Length > 0)
 					{
-						string xFullAllFilePath = ofdlgOpen.FileName;
+						string sFilePath = ofdlgOpen.FileName;
 
-						FileInfo oUnlockFile = new FileInfo(xFullAllFilePath);
+						FileInfo oUnlockFile = new FileInfo(sFilePath);
 
 						Microsoft.Win32.RegistryKey reg;
 						xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
@@ -688,7 +688,7 @@ namespace xICEUI
 			lnkSendSecureMail.LinkVisited = true;
 
 			// Grab the default password from the registry
-			xICE_Engine.clsXICEClass oEncrypt = new xICE_Engine.clsXICEClass();
+			xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
 			string sEncryptPassword = "";
 
 			// Grab values from registry
@@ -708,7 +708,7 @@ namespace xICEUI
 			if (reg.GetValue("PasswordSetup") != null)
 			{
 				// Create a class and decrypt the password from the registry
-				oEncrypt.DecryptText(reg.GetValue("EncryptPassword").ToString(),"EncryptPassword",ref sEncryptPassword);
+				oDecryptPassword.DecryptText(reg.GetValue("EncryptPassword").ToString(),"EncryptPassword",ref sEncryptPassword);
 
 				// Set password box
 				txtSendEmailPassword.Text = sEncryptPassword;
@@ -783,9 +783,9 @@ namespace xICEUI
 				{
 					if (fbdlgOpen.SelectedPath.Length > 0)
 					{
-						string xFullAllFilePath = fbdlgOpen.SelectedPath;
+						string sFolderPath = fbdlgOpen.SelectedPath;
 
-						DirectoryInfo oUnlockFolder = new DirectoryInfo(xFullAllFilePath);
+						DirectoryInfo oSecureFolder = new DirectoryInfo(sFolderPath);
 
 						Microsoft.Win32.RegistryKey reg;
 						xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
@@ -794,14 +794,14 @@ namespace xICEUI
 
 						// The selected folder must exist before the page is switched. The
 						// destination is that folder's long path plus ".xfl".
-						if (oUnlockFolder.Exists)
+						if (oSecureFolder.Exists)
 						{
 							// Go to the page
 							pnlSecureFolder.BringToFront();
 							lnkSecureFolder.LinkVisited = true;
 							fraMain.Text = lnkSecureFolder.Text;
 
-							txtSecureFolderSource.Text = oShortToLong.GetLongPathName(oUnlockFolder.FullName);
+							txtSecureFolderSource.Text = oShortToLong.GetLongPathName(oSecureFolder.FullName);
 							txtSecureFolderDestination.Text = txtSecureFolderSource.Text + ".xfl";
 
 							// Open the key for the next retrieval
@@ -851,9 +851,9 @@ namespace xICEUI
 				{
 					if (ofdlgOpen.FileName.Length > 0)
 					{
-						string xFullAllFilePath = ofdlgOpen.FileName;
+						string sFilePath = ofdlgOpen.FileName;
 
-						FileInfo oUnlockFile = new FileInfo(xFullAllFilePath);
+						FileInfo oUnlockFile = new FileInfo(sFilePath);
 
 						Microsoft.Win32.RegistryKey reg;
 						xICE_Engine.clsXICEClass oDecryptPassword = new xICE_Engine.clsXICEClass();
