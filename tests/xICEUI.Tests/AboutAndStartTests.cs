@@ -37,7 +37,8 @@ namespace xICEUI.Tests
 				Assert.True(program.WaitForExit(60000));
 				Assert.Equal(0, program.ExitCode);
 				Assert.Contains("not registered", output);
-				Assert.Equal("", error);
+				// Mono's X11 keyboard prints this notice at random starts; it is no error of the program.
+				Assert.Equal("", error.Replace("Could not set X locale modifiers\n", ""));
 			}
 			// The refused start leaves Load before it records the running copy.
 			Assert.Null(Value(DefaultsKey, "Version"));
