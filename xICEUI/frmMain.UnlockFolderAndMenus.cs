@@ -126,8 +126,6 @@ namespace xICEUI
 					sbMain.Text = txtUnlockFolderSource.Text + ": Unlocking secure folder...";
 
 					// Decrypt the bytes from the source file
-					int iReturn;
-
 					xICE_Engine.clsXICEClass oDecryptBytes = new xICE_Engine.clsXICEClass();
 					xICE_Engine.clsFoldersClass oUnpackFolder = new xICE_Engine.clsFoldersClass();
 				
@@ -135,7 +133,7 @@ namespace xICEUI
                     // "C:\Docs\Report" gives "C:\Docs\Report.temp". UnPackFiles reads that same
                     // name, and the final delete removes it, so all three must build it
                     // identically. A return of 1 means success.
-                    if ((iReturn = oDecryptBytes.FastDecryptFile(txtUnlockFolderSource.Text, txtUnlockFolderPassword.Text, txtUnlockFolderDestination.Text + ".temp", true)) != 1)
+                    if (oDecryptBytes.FastDecryptFile(txtUnlockFolderSource.Text, txtUnlockFolderPassword.Text, txtUnlockFolderDestination.Text + ".temp", true) != 1)
 					{
 						// Restore cursor
 						Cursor = Cursors.Default;
@@ -166,7 +164,7 @@ namespace xICEUI
 						sbMain.Text = txtUnlockFolderDestination.Text + ".temp: Unpacking folder package...";
 
 						// Unpack the files
-						if ((iReturn = oUnpackFolder.UnPackFiles(txtUnlockFolderDestination.Text + ".temp", txtUnlockFolderDestination.Text,true)) != 1)
+						if (oUnpackFolder.UnPackFiles(txtUnlockFolderDestination.Text + ".temp", txtUnlockFolderDestination.Text,true) != 1)
 						{
 							// Restore cursor
 							Cursor = Cursors.Default;
