@@ -56,7 +56,7 @@ namespace xICEUI
 
         private void txtSendEmailPassword_TextChanged(object sender, System.EventArgs e)
         {
-            clsXICEClass clsxICE = new clsXICEClass();
+            clsXICEClass objxICE = new clsXICEClass();
             string strPassword;
 
             strPassword = txtSendEmailPassword.Text;
@@ -70,11 +70,11 @@ namespace xICEUI
                 return;
             }
             
-            lblEmailSecurity.Text = clsxICE.GetStrength(strPassword) + " Bits";
+            lblEmailSecurity.Text = objxICE.GetStrength(strPassword) + " Bits";
             // ProgressBar.Value throws if set above Maximum, so strengths beyond the bar's range
             // are clamped. The label still shows the full bit count.
-            if (clsxICE.GetStrength(strPassword) <= pbEmailSecurity.Maximum)
-                pbEmailSecurity.Value = clsxICE.GetStrength(strPassword);
+            if (objxICE.GetStrength(strPassword) <= pbEmailSecurity.Maximum)
+                pbEmailSecurity.Value = objxICE.GetStrength(strPassword);
             else
                 pbEmailSecurity.Value = pbEmailSecurity.Maximum;
 
@@ -151,7 +151,7 @@ namespace xICEUI
         {
             try
             {
-                clsWrapperClass clsFileWrapper = new clsWrapperClass();
+                clsWrapperClass objFileWrapper = new clsWrapperClass();
                 ArrayList aTemp_Attachments = new ArrayList();
 
                 RegistryKey myKeyXICE = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\PridaLix\xICE\1.0", true);
@@ -172,7 +172,7 @@ namespace xICEUI
                 }
                 myKeyXICE.Close();
 
-                clsXICEClass clsxICE = new clsXICEClass();
+                clsXICEClass objxICE = new clsXICEClass();
                 string strTempUsername, strTempEmail, strTempName, strTempPassword, strTempServer;
                 
                 int err;
@@ -257,7 +257,7 @@ namespace xICEUI
 
                         sbMain.Text = strFile + ": Securing file...";
 
-                        err = clsxICE.FastEncryptFile(strFile, txtSendEmailPassword.Text,
+                        err = objxICE.FastEncryptFile(strFile, txtSendEmailPassword.Text,
                             strDestFile, true);
                         
                         // The engine returns 1 on success. Any other value stops the whole send,
@@ -270,8 +270,8 @@ namespace xICEUI
                                 Directory.Delete(Path.GetDirectoryName(strTemp), true);
 
                             sbMain.Text = strFile + ": Operation failed";
-                            MessageBox.Show(this, "Error #" + clsxICE.LastErrNum + ": " + 
-                                clsxICE.LastErrDes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(this, "Error #" + objxICE.LastErrNum + ": " + 
+                                objxICE.LastErrDes, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             sbMain.Text = "Status";
                             return;
                         }
@@ -299,7 +299,7 @@ namespace xICEUI
                 myKeyXICE_Account.Close();
 
                 sbMain.Text = "Secure Message Body: Operation in progress...";
-                err = clsxICE.EncryptText(txtMessage.Text, txtSendEmailPassword.Text, ref strTempMessage);
+                err = objxICE.EncryptText(txtMessage.Text, txtSendEmailPassword.Text, ref strTempMessage);
 
                 // A failure here removes the encrypted attachments and their temp folders.
                 if (err != 1)
@@ -308,7 +308,7 @@ namespace xICEUI
                     foreach (string strTemp in aTemp_Attachments)
                         Directory.Delete(Path.GetDirectoryName(strTemp), true);
                     sbMain.Text = "Message Body: Securing message body...";
-                    MessageBox.Show(this, "Error #" + clsxICE.LastErrNum + ": " + clsxICE.LastErrDes, "Error", 
+                    MessageBox.Show(this, "Error #" + objxICE.LastErrNum + ": " + objxICE.LastErrDes, "Error", 
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     sbMain.Text = "Status";
                     return;
@@ -318,7 +318,7 @@ namespace xICEUI
 
                 for (int X = 0; X < aTemp_Attachments.Count; X++)
                 {
-                    clsFileWrapper.Add(aTemp_Attachments[X].ToString());
+                    objFileWrapper.Add(aTemp_Attachments[X].ToString());
                 }
 
                 // Set to 1 before sending and tested after SendEmail. Any other value at that
@@ -326,7 +326,7 @@ namespace xICEUI
                 // send starts clean.
                 blatRet = 1;
 
-                blat.Attachments = clsFileWrapper.clsCollection;
+                blat.Attachments = objFileWrapper.clsCollection;
 
                 sbMain.Text = "Message: Setting up connection...";
                 blat.MailFrom = strTempName + " <" + strTempEmail + ">";
@@ -395,7 +395,7 @@ namespace xICEUI
 		{
             try
             {
-                clsXICEClass clsxICE = new clsXICEClass();
+                clsXICEClass objxICE = new clsXICEClass();
                 string strTempMessage = "";
 
                 // Every early exit below puts the cursor back. The catch does the same for
@@ -423,7 +423,7 @@ namespace xICEUI
                 sbMain.Text = "Message Body: Unlocking message body...";
                 // Padding is stripped before decrypting so that line breaks and dashes from the
                 // mailed layout are not fed to the engine.
-                int err = clsxICE.DecryptText(RemovePadding(txtUnlockEmailMessage.Text), txtUnlockEmailPassword.Text, ref strTempMessage);
+                int err = objxICE.DecryptText(RemovePadding(txtUnlockEmailMessage.Text), txtUnlockEmailPassword.Text, ref strTempMessage);
 
                 if (err != 1)
                 {
@@ -432,7 +432,7 @@ namespace xICEUI
 
                     // The engine reports a wrong password as error 65102. That case gets its own
                     // prompt and puts the focus back on the password box for retyping.
-                    if (clsxICE.LastErrNum == clsXICEClass.ERR_WRONG_PASSWORD)
+                    if (objxICE.LastErrNum == clsXICEClass.ERR_WRONG_PASSWORD)
                     {
                         MessageBox.Show(this, "Wrong Password", "Warning",
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -442,7 +442,7 @@ namespace xICEUI
                         return;
                     }
 
-                    MessageBox.Show(this, "Error #" + clsxICE.LastErrNum + ": " + clsxICE.LastErrDes, "Error",
+                    MessageBox.Show(this, "Error #" + objxICE.LastErrNum + ": " + objxICE.LastErrDes, "Error",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     sbMain.Text = "Status";
                     return;
@@ -567,7 +567,7 @@ namespace xICEUI
 
         private void txtSecureFolderPassword_TextChanged(object sender, System.EventArgs e)
         {
-            clsXICEClass clsxICE = new clsXICEClass();
+            clsXICEClass objxICE = new clsXICEClass();
             string strPassword;
 
             strPassword = txtSecureFolderPassword.Text;
@@ -579,10 +579,10 @@ namespace xICEUI
                 return;
             }
 
-            lblFolderSecurity.Text = clsxICE.GetStrength(strPassword) + " Bits";
+            lblFolderSecurity.Text = objxICE.GetStrength(strPassword) + " Bits";
             // Same clamp as the email strength bar: Value must stay within the bar's Maximum.
-            if (clsxICE.GetStrength(strPassword) <= pbFolderSecurity.Maximum)
-                pbFolderSecurity.Value = clsxICE.GetStrength(strPassword);
+            if (objxICE.GetStrength(strPassword) <= pbFolderSecurity.Maximum)
+                pbFolderSecurity.Value = objxICE.GetStrength(strPassword);
             else
                 pbFolderSecurity.Value = pbFolderSecurity.Maximum;
         }
@@ -603,8 +603,8 @@ namespace xICEUI
                 Cursor = Cursors.WaitCursor;
 
                 int err;
-                clsFoldersClass clsFolderxICE = new clsFoldersClass();
-                clsXICEClass clsxICE = new clsXICEClass();
+                clsFoldersClass objFolders = new clsFoldersClass();
+                clsXICEClass objxICE = new clsXICEClass();
 
                 if (txtSecureFolderPassword.Text == "")
                 {
@@ -655,20 +655,20 @@ namespace xICEUI
                 // The folder is first packaged into destination + ".temp", and that package is
                 // then encrypted into the destination itself. If packaging fails, the encryption
                 // step is never run.
-                err = clsFolderxICE.PackageFiles(txtSecureFolderSource.Text, txtSecureFolderDestination.Text + ".temp", true);
+                err = objFolders.PackageFiles(txtSecureFolderSource.Text, txtSecureFolderDestination.Text + ".temp", true);
 
                 if (err != 1)
                 {
                     Cursor = Cursors.Default;
                     sbMain.Text = txtSecureFolderSource.Text + ": Packaging files...";
-                    MessageBox.Show(this, "Error #" + clsFolderxICE.LastErrNum + ": " + clsFolderxICE.LastErrDes, "Error",
+                    MessageBox.Show(this, "Error #" + objFolders.LastErrNum + ": " + objFolders.LastErrDes, "Error",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     sbMain.Text = "Status";
                     return;
                 }
 
                 sbMain.Text = txtSecureFolderDestination.Text + ".temp: Encrypting package...";
-                err = clsxICE.FastEncryptFile(txtSecureFolderDestination.Text + ".temp", txtSecureFolderPassword.Text, txtSecureFolderDestination.Text, true);
+                err = objxICE.FastEncryptFile(txtSecureFolderDestination.Text + ".temp", txtSecureFolderPassword.Text, txtSecureFolderDestination.Text, true);
 
                 // Success is reported before the cleanup below. An exception raised while deleting
                 // is still caught and shown as an error.
@@ -685,7 +685,7 @@ namespace xICEUI
                     // kept.
                     Cursor = Cursors.Default;
                     sbMain.Text = txtSecureFolderDestination.Text + ".temp: Encrypting package...";
-                    MessageBox.Show(this, "Error #" + clsxICE.LastErrNum + ": " + clsxICE.LastErrDes, "Error",
+                    MessageBox.Show(this, "Error #" + objxICE.LastErrNum + ": " + objxICE.LastErrDes, "Error",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     sbMain.Text = "Status";
                     return;
